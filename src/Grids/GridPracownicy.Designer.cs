@@ -1,4 +1,3 @@
-using DevExpress.DataAccess.Excel;
 
 namespace Transport.Grids
 {
@@ -22,7 +21,6 @@ namespace Transport.Grids
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraPrintingLinks;
     using Model;
     using Model.Class;
     using Forms;

@@ -1,0 +1,17 @@
+using System;
+
+namespace Transport.Class
+{
+    /// <summary>
+    /// One row of RozliczenieKilometrowSprzetReport: work time of one piece of equipment on one
+    /// account in a month. NumerRejestracyjny holds the equipment's name; Wartosc carries the
+    /// summed time as the time part of a date.
+    /// </summary>
+    public class RozliczenieSprzetu
+    {
+        public string Konto { get; set; }
+        public string NumerRejestracyjny { get; set; }
+        public DateTime Wartosc { get; set; }
+        public DateTime MiesiacRok { get; set; }
+    }
+}

@@ -1,0 +1,178 @@
+using DevExpress.XtraEditors;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Transport.Model.Class;
+using Transport.Model.Entities;
+
+namespace Transport.Forms
+{
+    /// <summary>
+    /// Chooses a car, a date range and the print date for the mileage printout over a period.
+    /// The car list is read through the dialog's own session, which also loads the chosen car;
+    /// callers do not dispose the dialog, so the session is closed when the window closes.
+    /// </summary>
+    public class AutoOkresSelectForm : BaseForm
+    {
+        private IContainer components;
+        private LabelControl labelControl1;
+        private LabelControl labelControl2;
+        private LabelControl labelControl3;
+        private LabelControl labelControl4;
+        private SearchLookUpEdit samochod;
+        private DateEdit dataOd;
+        private DateEdit dataDo;
+        private DateEdit dataWydruku;
+        private SimpleButton ok;
+        private SimpleButton anuluj;
+
+        public Samochod Samochod { get; private set; }
+        public DateTime DataOd { get; private set; }
+        public DateTime DataDo { get; private set; }
+        public DateTime DataWydruku { get; private set; }
+
+        public AutoOkresSelectForm()
+        {
+            Session = DataConnector.Instance.OpenSession();
+            InitializeComponent();
+            samochod.Properties.DataSource = Samochod.LoadAll(Session);
+            dataOd.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            dataDo.DateTime = DateTime.Today;
+            dataWydruku.DateTime = DateTime.Today;
+        }
+
+        private void ok_Click(object sender, EventArgs e)
+        {
+            Samochod = samochod.EditValue != null ? ModelBase.SGetById<Samochod>((int)samochod.EditValue, Session) : null;
+            DataOd = dataOd.DateTime;
+            DataDo = dataDo.DateTime;
+            DataWydruku = dataWydruku.DateTime;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void anuluj_Click(object sender, EventArgs e) => DialogResult = DialogResult.Cancel;
+
+        private void AutoOkresSelectForm_FormClosed(object sender, FormClosedEventArgs e) => Session.Close();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            labelControl1 = new LabelControl();
+            labelControl2 = new LabelControl();
+            labelControl3 = new LabelControl();
+            labelControl4 = new LabelControl();
+            samochod = new SearchLookUpEdit();
+            dataOd = new DateEdit();
+            dataDo = new DateEdit();
+            dataWydruku = new DateEdit();
+            ok = new SimpleButton();
+            anuluj = new SimpleButton();
+            SuspendLayout();
+            // 
+            // labelControl1
+            // 
+            labelControl1.Location = new Point(12, 15);
+            labelControl1.Name = "labelControl1";
+            labelControl1.Text = "Samochód";
+            // 
+            // samochod
+            // 
+            samochod.Location = new Point(110, 12);
+            samochod.Name = "samochod";
+            samochod.Properties.DisplayMember = "NrRejestracyjny";
+            samochod.Properties.ValueMember = "Id";
+            samochod.Size = new Size(200, 20);
+            samochod.TabIndex = 0;
+            // 
+            // labelControl2
+            // 
+            labelControl2.Location = new Point(12, 41);
+            labelControl2.Name = "labelControl2";
+            labelControl2.Text = "Data od";
+            // 
+            // dataOd
+            // 
+            dataOd.Location = new Point(110, 38);
+            dataOd.Name = "dataOd";
+            dataOd.Size = new Size(200, 20);
+            dataOd.TabIndex = 1;
+            // 
+            // labelControl3
+            // 
+            labelControl3.Location = new Point(12, 67);
+            labelControl3.Name = "labelControl3";
+            labelControl3.Text = "Data do";
+            // 
+            // dataDo
+            // 
+            dataDo.Location = new Point(110, 64);
+            dataDo.Name = "dataDo";
+            dataDo.Size = new Size(200, 20);
+            dataDo.TabIndex = 2;
+            // 
+            // labelControl4
+            // 
+            labelControl4.Location = new Point(12, 93);
+            labelControl4.Name = "labelControl4";
+            labelControl4.Text = "Data wydruku";
+            // 
+            // dataWydruku
+            // 
+            dataWydruku.Location = new Point(110, 90);
+            dataWydruku.Name = "dataWydruku";
+            dataWydruku.Size = new Size(200, 20);
+            dataWydruku.TabIndex = 3;
+            // 
+            // ok
+            // 
+            ok.Location = new Point(154, 124);
+            ok.Name = "ok";
+            ok.Size = new Size(75, 23);
+            ok.TabIndex = 4;
+            ok.Text = "OK";
+            ok.Click += ok_Click;
+            // 
+            // anuluj
+            // 
+            anuluj.Location = new Point(235, 124);
+            anuluj.Name = "anuluj";
+            anuluj.Size = new Size(75, 23);
+            anuluj.TabIndex = 5;
+            anuluj.Text = "Anuluj";
+            anuluj.Click += anuluj_Click;
+            // 
+            // AutoOkresSelectForm
+            // 
+            AcceptButton = ok;
+            CancelButton = anuluj;
+            ClientSize = new Size(322, 159);
+            Controls.Add(labelControl1);
+            Controls.Add(samochod);
+            Controls.Add(labelControl2);
+            Controls.Add(dataOd);
+            Controls.Add(labelControl3);
+            Controls.Add(dataDo);
+            Controls.Add(labelControl4);
+            Controls.Add(dataWydruku);
+            Controls.Add(ok);
+            Controls.Add(anuluj);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = "AutoOkresSelectForm";
+            StartPosition = FormStartPosition.CenterScreen;
+            FormClosed += AutoOkresSelectForm_FormClosed;
+            Text = "Wybierz samochód i okres";
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}

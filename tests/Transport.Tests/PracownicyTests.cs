@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Transport.Forms;
+using Transport.Grids;
+using Transport.Model.Class;
+using Transport.Model.Dto;
+using Transport.Model.Entities;
+using Xunit;
+
+namespace Transport.Tests
+{
+    public class PracownicyTests
+    {
+        private static GridPracownicy Otworz(MainForm main) => Ui.OpenGrid<GridPracownicy>(main, "Pracownicy");
+
+        private static List<PracownicyDto> Wiersze(GridPracownicy grid) =>
+            ((IEnumerable<PracownicyDto>)Ui.Get<GridControl>(grid, "grid").DataSource).ToList();
+
+        private static void Dodaj(string imie, string nazwisko)
+        {
+            using (var session = DataConnector.Instance.OpenSession())
+                new Pracownik { Imię = imie, Nazwisko = nazwisko }.Save(session);
+        }
+
+        [Fact]
+        public void ListaPokazujePracownikow()
+        {
+            TestDb.Reset();
+            Dodaj("Jan", "Kowalski");
+            Dodaj("Anna", "Nowak");
+            using (var main = Ui.Start())
+            {
+                var grid = Otworz(main);
+                Assert.Equal(2, Ui.Get<GridView>(grid, "gridView").RowCount);
+                Assert.Equal(new[] { "Kowalski", "Nowak" }, Wiersze(grid).Select(x => x.Nazwisko).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void DodajOdrzucaPusteNazwiskoPotemZapisuje()
+        {
+            TestDb.Reset();
+            using (var main = Ui.Start())
+            {
+                var grid = Otworz(main);
+                var odrzucone = false;
+                Ui.OnDialog<PracownikForm>(f =>
+                {
+                    Ui.Get<TextEdit>(f, "imie").Text = "Anna";
+                    f.ZapiszZamknijItemClick(null, null);
+                    odrzucone = f.DialogResult == DialogResult.None;
+                    Ui.Get<TextEdit>(f, "nazwisko").Text = "Nowak";
+                    f.ZapiszZamknijItemClick(null, null);
+                });
+                Ui.Click(grid, "AddButton");
+                Ui.WaitLoaded(grid);
+                Assert.True(odrzucone);
+                Assert.Equal("Anna Nowak", Wiersze(grid).Single().Pracownik.ToString());
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void OtworzZmianaWidocznaWWierszu(bool dwuklik)
+        {
+            TestDb.Reset();
+            Dodaj("Jan", "Kowalski");
+            using (var main = Ui.Start())
+            {
+                var grid = Otworz(main);
+                var view = Ui.Get<GridView>(grid, "gridView");
+                view.FocusedRowHandle = 0;
+                Ui.OnDialog<PracownikForm>(f =>
+                {
+                    Ui.Get<TextEdit>(f, "nazwisko").Text = "Kowalczyk";
+                    f.ZapiszZamknijItemClick(null, null);
+                });
+                if (dwuklik) Ui.DoubleClick(Ui.Get<GridControl>(grid, "grid"));
+                else Ui.Click(grid, "EditButton");
+                Assert.Equal("Kowalczyk", ((PracownicyDto)view.GetFocusedRow()).Nazwisko);
+            }
+        }
+
+        [Fact]
+        public void ZamknijPytaPrzedPorzuceniemZmian()
+        {
+            TestDb.Reset();
+            using (var main = Ui.Start())
+            {
+                var grid = Otworz(main);
+                Ui.OnDialog<PracownikForm>(f =>
+                {
+                    Ui.Get<TextEdit>(f, "nazwisko").Text = "Nowak";
+                    f.ZamknijItemClick(null, null);
+                });
+                Ui.OnMessageBox(DialogResult.No);
+                var nadalOtwarte = false;
+                Ui.OnDialog<PracownikForm>(f =>
+                {
+                    nadalOtwarte = f.Visible;
+                    f.ZamknijItemClick(null, null);
+                });
+                Ui.OnMessageBox(DialogResult.Yes);
+                Ui.Click(grid, "AddButton");
+                Ui.WaitLoaded(grid);
+                Assert.True(nadalOtwarte);
+                Assert.Contains("Czy zamknąć bez zapisu", Ui.LastMessage);
+                Assert.Empty(Wiersze(grid));
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Usun(bool kierowcaSamochodu)
+        {
+            TestDb.Reset();
+            if (kierowcaSamochodu) TestDb.Samochod();
+            else Dodaj("Jan", "Kowalski");
+            using (var main = Ui.Start())
+            {
+                var grid = Otworz(main);
+                Ui.Get<GridView>(grid, "gridView").FocusedRowHandle = 0;
+                if (kierowcaSamochodu) Ui.OnMessageBox(DialogResult.OK);
+                Ui.Click(grid, "DeleteButton");
+                Ui.WaitLoaded(grid);
+                Assert.Equal(kierowcaSamochodu ? 1 : 0, Wiersze(grid).Count);
+                if (kierowcaSamochodu) Assert.Contains("Błąd podczas usuwania", Ui.LastMessage);
+            }
+        }
+    }
+}
