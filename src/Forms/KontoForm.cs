@@ -250,10 +250,10 @@ namespace Transport.Forms
             // 
             // numerKonta
             // 
-            numerKonta.Location = new Point(80, 12);
+            numerKonta.Location = new Point(100, 12);
             numerKonta.MenuManager = BarManager;
             numerKonta.Name = "numerKonta";
-            numerKonta.Size = new Size(510, 20);
+            numerKonta.Size = new Size(490, 20);
             numerKonta.StyleController = layoutControl1;
             numerKonta.TabIndex = 4;
             conditionValidationRule1.ConditionOperator = ConditionOperator.IsNotBlank;
@@ -279,7 +279,7 @@ namespace Transport.Forms
             layoutControlItem1.Name = "layoutControlItem1";
             layoutControlItem1.Size = new Size(582, 25);
             layoutControlItem1.Text = "Numer konta";
-            layoutControlItem1.TextSize = new Size(64, 13);
+            layoutControlItem1.TextSize = new Size(84, 13);
             // 
             // KontoForm
             // 

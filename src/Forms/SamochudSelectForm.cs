@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Transport.Class;
@@ -13,8 +15,8 @@ namespace Transport.Forms
     /// <summary>
     /// Chooses what a settlement is printed for: the kind of card, the car or the equipment, the
     /// month and the year. Callers neither dispose it nor show a splash first, so the session
-    /// opened for the lookups is closed when the window closes; the chosen entities are fully
-    /// loaded before that.
+    /// opened for the lookups is closed when the window closes; the chosen entities are
+    /// rows of the lookups, fully loaded.
     /// </summary>
     public class SamochudSelectForm : BaseForm
     {
@@ -56,15 +58,15 @@ namespace Transport.Forms
         }
 
         /// <summary>
-        /// The OK button's DialogResult closes the window after this handler has copied the choice
-        /// into the properties. Index 0 of the kind box is the car, 1 the equipment; the month box
-        /// is indexed like Miesiac.
+        /// Copies the choice into the properties. The rows come from the lookups' lists, since the
+        /// OK button's DialogResult may already have closed the window and its session. Index 0 of
+        /// the kind box is the car, 1 the equipment; the month box is indexed like Miesiac.
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
             RodzajKarty = rodzajKarty.SelectedIndex == 1 ? RodzajKarty.Sprzet : RodzajKarty.Samochod;
-            Samochod = samochod.EditValue == null ? null : ModelBase.SGetById<Samochod>((int)samochod.EditValue, Session);
-            Sprzet = sprzet.EditValue == null ? null : ModelBase.SGetById<Sprzet>((int)sprzet.EditValue, Session);
+            Samochod = ((IList<Samochod>)samochod.Properties.DataSource).FirstOrDefault(x => x.Id == (int?)samochod.EditValue);
+            Sprzet = ((IList<Sprzet>)sprzet.Properties.DataSource).FirstOrDefault(x => x.Id == (int?)sprzet.EditValue);
             Miesiac = (Miesiac)miesiac.SelectedIndex;
             Rok = new DateTime((int)rok.Value, 1, 1);
         }

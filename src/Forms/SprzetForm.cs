@@ -299,10 +299,10 @@ namespace Transport.Forms
             // 
             // nazwa
             // 
-            nazwa.Location = new Point(120, 12);
+            nazwa.Location = new Point(140, 12);
             nazwa.MenuManager = BarManager;
             nazwa.Name = "nazwa";
-            nazwa.Size = new Size(470, 20);
+            nazwa.Size = new Size(450, 20);
             nazwa.StyleController = layoutControl1;
             nazwa.TabIndex = 4;
             conditionValidationRule1.ConditionOperator = ConditionOperator.IsNotBlank;
@@ -311,7 +311,7 @@ namespace Transport.Forms
             // 
             // domyslnyPracownik
             // 
-            domyslnyPracownik.Location = new Point(120, 36);
+            domyslnyPracownik.Location = new Point(140, 36);
             domyslnyPracownik.MenuManager = BarManager;
             domyslnyPracownik.Name = "domyslnyPracownik";
             domyslnyPracownik.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
@@ -320,7 +320,7 @@ namespace Transport.Forms
             });
             domyslnyPracownik.Properties.DisplayMember = "Nazwisko";
             domyslnyPracownik.Properties.PopupView = domyslnyPracownikView;
-            domyslnyPracownik.Size = new Size(470, 20);
+            domyslnyPracownik.Size = new Size(450, 20);
             domyslnyPracownik.StyleController = layoutControl1;
             domyslnyPracownik.TabIndex = 5;
             // 
@@ -348,49 +348,49 @@ namespace Transport.Forms
             // 
             // wymianaOleju
             // 
-            wymianaOleju.Location = new Point(120, 60);
+            wymianaOleju.Location = new Point(140, 60);
             wymianaOleju.MenuManager = BarManager;
             wymianaOleju.Name = "wymianaOleju";
             wymianaOleju.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton()
             });
-            wymianaOleju.Size = new Size(175, 20);
+            wymianaOleju.Size = new Size(155, 20);
             wymianaOleju.StyleController = layoutControl1;
             wymianaOleju.TabIndex = 6;
             // 
             // wymianaOlejuData
             // 
-            wymianaOlejuData.Location = new Point(415, 60);
+            wymianaOlejuData.Location = new Point(435, 60);
             wymianaOlejuData.MenuManager = BarManager;
             wymianaOlejuData.Name = "wymianaOlejuData";
             wymianaOlejuData.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
             });
-            wymianaOlejuData.Size = new Size(175, 20);
+            wymianaOlejuData.Size = new Size(155, 20);
             wymianaOlejuData.StyleController = layoutControl1;
             wymianaOlejuData.TabIndex = 7;
             // 
             // przeglad
             // 
-            przeglad.Location = new Point(120, 84);
+            przeglad.Location = new Point(140, 84);
             przeglad.MenuManager = BarManager;
             przeglad.Name = "przeglad";
             przeglad.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
             });
-            przeglad.Size = new Size(175, 20);
+            przeglad.Size = new Size(155, 20);
             przeglad.StyleController = layoutControl1;
             przeglad.TabIndex = 8;
             // 
             // uwagi
             // 
-            uwagi.Location = new Point(120, 108);
+            uwagi.Location = new Point(140, 108);
             uwagi.MenuManager = BarManager;
             uwagi.Name = "uwagi";
-            uwagi.Size = new Size(470, 80);
+            uwagi.Size = new Size(450, 80);
             uwagi.StyleController = layoutControl1;
             uwagi.TabIndex = 9;
             // 
@@ -413,7 +413,7 @@ namespace Transport.Forms
             layoutControlItem1.Name = "layoutControlItem1";
             layoutControlItem1.Size = new Size(582, 24);
             layoutControlItem1.Text = "Nazwa";
-            layoutControlItem1.TextSize = new Size(104, 13);
+            layoutControlItem1.TextSize = new Size(124, 13);
             // 
             // layoutControlItem2
             // 
@@ -423,7 +423,7 @@ namespace Transport.Forms
             layoutControlItem2.Name = "layoutControlItem2";
             layoutControlItem2.Size = new Size(582, 24);
             layoutControlItem2.Text = "Domyślny pracownik";
-            layoutControlItem2.TextSize = new Size(104, 13);
+            layoutControlItem2.TextSize = new Size(124, 13);
             // 
             // layoutControlItem3
             // 
@@ -433,7 +433,7 @@ namespace Transport.Forms
             layoutControlItem3.Name = "layoutControlItem3";
             layoutControlItem3.Size = new Size(291, 24);
             layoutControlItem3.Text = "Wymiana oleju";
-            layoutControlItem3.TextSize = new Size(104, 13);
+            layoutControlItem3.TextSize = new Size(124, 13);
             // 
             // layoutControlItem4
             // 
@@ -443,7 +443,7 @@ namespace Transport.Forms
             layoutControlItem4.Name = "layoutControlItem4";
             layoutControlItem4.Size = new Size(291, 24);
             layoutControlItem4.Text = "Data wymiany oleju";
-            layoutControlItem4.TextSize = new Size(104, 13);
+            layoutControlItem4.TextSize = new Size(124, 13);
             // 
             // layoutControlItem5
             // 
@@ -453,7 +453,7 @@ namespace Transport.Forms
             layoutControlItem5.Name = "layoutControlItem5";
             layoutControlItem5.Size = new Size(291, 24);
             layoutControlItem5.Text = "Przegląd";
-            layoutControlItem5.TextSize = new Size(104, 13);
+            layoutControlItem5.TextSize = new Size(124, 13);
             // 
             // layoutControlItem6
             // 
@@ -463,7 +463,7 @@ namespace Transport.Forms
             layoutControlItem6.Name = "layoutControlItem6";
             layoutControlItem6.Size = new Size(582, 87);
             layoutControlItem6.Text = "Uwagi";
-            layoutControlItem6.TextSize = new Size(104, 13);
+            layoutControlItem6.TextSize = new Size(124, 13);
             // 
             // SprzetForm
             // 

@@ -25,6 +25,7 @@ namespace Transport.Tests
         [InlineData("Konta")]
         [InlineData("Sprzęt")]
         [InlineData("Karty drogowe")]
+        [InlineData("Karty sprzętu")]
         public void DrukEksportIUkladKolumn(string caption)
         {
             TestDb.Reset();
