@@ -125,8 +125,8 @@ namespace Transport.Forms
             pracownik.Properties.DataSource = ModelBase.LoadAll<Pracownik>(Session);
             repositoryItemKonto.DataSource = ModelBase.LoadAll<Konto>(Session);
             BindingSource = new BindingSource(_object, "");
-            samochod.DataBindings.Add(new Binding("EditValue", BindingSource, "Samochod", true, DataSourceUpdateMode.OnPropertyChanged));
-            pracownik.DataBindings.Add(new Binding("EditValue", BindingSource, "Pracownik", true, DataSourceUpdateMode.OnPropertyChanged));
+            samochod.DataBindings.Add(new Binding("EditValue", BindingSource, "Samochod", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            pracownik.DataBindings.Add(new Binding("EditValue", BindingSource, "Pracownik", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             status.DataBindings.Add(new Binding("EditValue", BindingSource, "Status", true, DataSourceUpdateMode.OnPropertyChanged));
             data.DataBindings.Add(new Binding("EditValue", BindingSource, "Data", true, DataSourceUpdateMode.OnPropertyChanged));
             miesiac.DataBindings.Add(new Binding("EditValue", BindingSource, "Miesiac", true, DataSourceUpdateMode.OnPropertyChanged));

@@ -71,10 +71,10 @@ namespace Transport.Forms
             BindingSource = new BindingSource(_object, "");
             domyslnyPracownik.Properties.DataSource = ModelBase.LoadAll<Pracownik>(Session);
             nazwa.DataBindings.Add(new Binding("Text", BindingSource, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged));
-            domyslnyPracownik.DataBindings.Add(new Binding("EditValue", BindingSource, "DomyslnyPracownik", true, DataSourceUpdateMode.OnPropertyChanged));
+            domyslnyPracownik.DataBindings.Add(new Binding("EditValue", BindingSource, "DomyslnyPracownik", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             wymianaOleju.DataBindings.Add(new Binding("EditValue", BindingSource, "WymianaOleju", true, DataSourceUpdateMode.OnPropertyChanged));
-            wymianaOlejuData.DataBindings.Add(new Binding("EditValue", BindingSource, "WymianaOlejuData", true, DataSourceUpdateMode.OnPropertyChanged));
-            przeglad.DataBindings.Add(new Binding("EditValue", BindingSource, "Przeglad", true, DataSourceUpdateMode.OnPropertyChanged));
+            wymianaOlejuData.DataBindings.Add(new Binding("EditValue", BindingSource, "WymianaOlejuData", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
+            przeglad.DataBindings.Add(new Binding("EditValue", BindingSource, "Przeglad", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
             uwagi.DataBindings.Add(new Binding("Text", BindingSource, "Uwagi", true, DataSourceUpdateMode.OnPropertyChanged));
             DataBindings.Add(new Binding("Text", BindingSource, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged));
             TransportSplashScreenManager.Close();

@@ -125,7 +125,7 @@ namespace Transport.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void Otworz_IDwuklik_WierszPokazujeZmiane(bool dwuklik)
+        public void Otworz_IDwuklik_WierszPokazujeZmianeKartyIPozycji(bool dwuklik)
         {
             TestDb.Reset();
             Karta(TestDb.Samochod(), DateTime.Today, "FV 1");
@@ -135,6 +135,7 @@ namespace Transport.Tests
                 Ui.OnDialog<KartaDrogowaForm>(f =>
                 {
                     Ui.Get<TextEdit>(f, "numerFakturyTankowania").Text = "FV 2";
+                    Wpisz(f, 0, "colPrzebieg", "20");
                     f.ZapiszZamknijItemClick(null, null);
                 });
                 if (dwuklik)
@@ -148,6 +149,32 @@ namespace Transport.Tests
                 Ui.WaitLoaded(grid);
 
                 Assert.Equal(new[] { "FV 2" }, Faktury(grid));
+                Assert.Equal(20, ((KartaDrogowaDto)Ui.Get<GridView>(grid, "gridView").GetFocusedRow()).StanLicznikaPowrot);
+            }
+        }
+
+        /// <summary>Saving January's card again after February's leaves the car on February's return reading.</summary>
+        [Fact]
+        public void ZapisStarszejKarty_SamochodZostajePrzyOdczytachOstatniejKarty()
+        {
+            TestDb.Reset();
+            var id = TestDb.Samochod();
+            var rok = DateTime.Today.Year;
+            Karta(id, new DateTime(rok, 1, 1), "Styczeń", 10000);
+            Karta(id, new DateTime(rok, 2, 1), "Luty", 10010);
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<GridKartyDrogowe>(main, "Karty drogowe");
+                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 0;
+                var view = Ui.Get<GridView>(grid, "gridView");
+                view.FocusedRowHandle = 0;
+                Assert.Equal("Styczeń", ((KartaDrogowaDto)view.GetFocusedRow()).NumerFakturyTankowania);
+                Ui.OnDialog<KartaDrogowaForm>(f => f.ZapiszZamknijItemClick(null, null));
+                Ui.Click(grid, "EditButton");
+                Ui.WaitLoaded(grid);
+
+                using (var session = DataConnector.Instance.OpenSession())
+                    Assert.Equal(10020, ModelBase.SGetById<Samochod>(id, session).AktualnyPrzebieg);
             }
         }
 
@@ -208,14 +235,14 @@ namespace Transport.Tests
             }
         }
 
-        private static void Karta(int samochodId, DateTime data, string faktura)
+        private static void Karta(int samochodId, DateTime data, string faktura, double licznik = 0)
         {
             using (var session = DataConnector.Instance.OpenSession())
             {
                 var karta = new KartaDrogowa
                 {
                     Samochod = ModelBase.SGetById<Samochod>(samochodId, session),
-                    Data = data, Miesiac = (Miesiac)data.Month, NumerFakturyTankowania = faktura
+                    Data = data, Miesiac = (Miesiac)data.Month, NumerFakturyTankowania = faktura, StanLicznikaWyjazd = licznik
                 };
                 karta.Pozycje.Add(new PozycjaKartaDrogowa { KartaDrogowa = karta, Przebieg = 10 });
                 karta.Save(session);

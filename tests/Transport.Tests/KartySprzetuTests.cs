@@ -127,7 +127,7 @@ namespace Transport.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void Otworz_IDwuklik_WierszPokazujeZmiane(bool dwuklik)
+        public void Otworz_IDwuklik_WierszPokazujeZmianeKartyIPozycji(bool dwuklik)
         {
             var (koparka, _) = Dane();
             using (var main = Ui.Start())
@@ -140,6 +140,8 @@ namespace Transport.Tests
                 {
                     godziny = Ui.Get<TextEdit>(f, "iloscGodzin").Text;
                     Ui.Get<ComboBoxEdit>(f, "status").EditValue = StatusKarty.Zdana;
+                    Wpisz(f, 0, "colCzasPracy", 8.45.ToString());
+                    Wpisz(f, 1, "colCzasPracy", 0.30.ToString());
                     f.ZapiszZamknijItemClick(null, null);
                 });
                 if (dwuklik) Ui.DoubleClick(Ui.Get<GridControl>(grid, "grid"));
@@ -147,7 +149,8 @@ namespace Transport.Tests
                 Ui.WaitLoaded(grid);
 
                 Assert.Equal(8.15.ToString("0.00"), godziny);
-                Assert.Equal(StatusKarty.Zdana, Karty(view)[Indeks(view, "Koparka")].Status);
+                var karta = Karty(view)[Indeks(view, "Koparka")];
+                Assert.Equal(new object[] { StatusKarty.Zdana, 9.15 }, new object[] { karta.Status, karta.IloscGodzinParacy });
             }
         }
 
@@ -231,6 +234,44 @@ namespace Transport.Tests
                 var m = Teraz.ToString("MM-yyyy");
                 Assert.Equal(new[] { "501|Koparka|08:15|" + m, "501|Walec|01:15|" + m, "502|Walec|02:00|" + m },
                     wiersze.Select(x => string.Join("|", x)).OrderBy(x => x, StringComparer.Ordinal));
+            }
+        }
+
+        /// <summary>Koparka on 501 is 08:15; a card added with 1.00 on 501 makes it 09:15, and its deletion 08:15 again.</summary>
+        [Fact]
+        public void RozliczenieGodzin_LiczyKartyJakZapisanePrzyKazdymWydruku()
+        {
+            var (koparka, _) = Dane();
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
+                var view = Ui.Get<GridView>(grid, "gridView");
+                string Koparka501()
+                {
+                    List<string[]> wiersze = null;
+                    Ui.OnPreview((t, w) => wiersze = w);
+                    Ui.Click(grid, "barLargeButtonItem1");
+                    Ui.Pump();
+                    return wiersze.Single(x => x[0] == "501" && x[1] == "Koparka")[2];
+                }
+                var godziny = new List<string> { Koparka501() };
+                Ui.Get<SearchLookUpEdit>(grid, "kontrahenciSearch").EditValue = koparka;
+                Ui.OnDialog<KartaSrzetuForm>(f =>
+                {
+                    Ui.Get<SimpleButton>(f, "dodajButton").PerformClick();
+                    Wpisz(f, 0, "colKonto", "501");
+                    Wpisz(f, 0, "colCzasPracy", "1");
+                    f.ZapiszZamknijItemClick(null, null);
+                });
+                Ui.Click(grid, "AddButton");
+                Ui.WaitLoaded(grid);
+                godziny.Add(Koparka501());
+                view.FocusedRowHandle = Karty(view).FindIndex(x => x.Id == Karty(view).Max(k => k.Id));
+                Ui.Click(grid, "DeleteButton");
+                Ui.WaitLoaded(grid);
+                godziny.Add(Koparka501());
+
+                Assert.Equal(new[] { "08:15", "09:15", "08:15" }, godziny);
             }
         }
 

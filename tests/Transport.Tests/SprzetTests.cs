@@ -122,14 +122,14 @@ namespace Transport.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void OtworzZmianaWidocznaWWierszu(bool dwuklik)
+        public void OtworzZmianaWidocznaWWierszu_PustePolaZapisanePuste(bool dwuklik)
         {
             TestDb.Reset();
             using (var session = DataConnector.Instance.OpenSession())
             {
                 var kierowca = new Pracownik { Imię = "Jan", Nazwisko = "Kowalski" };
                 kierowca.Save(session);
-                new Sprzet { Nazwa = "Koparka", DomyslnyPracownik = kierowca }.Save(session);
+                new Sprzet { Nazwa = "Koparka", DomyslnyPracownik = kierowca, Przeglad = DateTime.Today }.Save(session);
             }
             using (var main = Ui.Start())
             {
@@ -141,6 +141,8 @@ namespace Transport.Tests
                 {
                     pokazany = Ui.Get<SearchLookUpEdit>(f, "domyslnyPracownik").Text;
                     Ui.Get<TextEdit>(f, "nazwa").Text = "Koparka 2";
+                    Ui.Get<SearchLookUpEdit>(f, "domyslnyPracownik").EditValue = null;
+                    Ui.Get<DateEdit>(f, "przeglad").EditValue = null;
                     f.ZapiszZamknijItemClick(null, null);
                 });
                 if (dwuklik) Ui.DoubleClick(Ui.Get<GridControl>(grid, "grid"));
@@ -148,7 +150,7 @@ namespace Transport.Tests
                 Assert.Equal("Kowalski", pokazany);
                 Assert.Equal("Koparka 2", ((SprzetDto)view.GetFocusedRow()).Nazwa);
                 var s = WBazie().Single();
-                Assert.Equal(new object[] { "Koparka 2", "Jan Kowalski", null }, new object[] { s.Nazwa, s.DomyslnyPracownik?.ToString(), s.Przeglad });
+                Assert.Equal(new object[] { "Koparka 2", null, null }, new object[] { s.Nazwa, s.DomyslnyPracownik?.ToString(), s.Przeglad });
             }
         }
 

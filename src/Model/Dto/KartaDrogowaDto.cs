@@ -45,6 +45,7 @@ namespace Transport.Model.Dto
         public void Refresh(ISession session)
         {
             session.Refresh(KartaDrogowa);
+            foreach (var pozycja in KartaDrogowa.Pozycje) session.Refresh(pozycja);
             Copy();
         }
 

@@ -29,6 +29,7 @@ namespace Transport.Model.Dto
         public void Refresh(ISession session)
         {
             session.Refresh(KartaSprzetu);
+            foreach (var pozycja in KartaSprzetu.Pozycje) session.Refresh(pozycja);
             Copy();
         }
 

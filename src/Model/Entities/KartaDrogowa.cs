@@ -57,10 +57,10 @@ namespace Transport.Model.Entities
         public virtual double SamochudNormaZuzyciaPaliwaHds => Samochod?.NormaZuzyciaPaliwaHds ?? 0;
         public virtual double SamochudRodzajNormaZuzyciaPaliwaNaCykl => Samochod?.NormaZuzyciaPaliwaNaCykl ?? 0;
 
-        /// <summary>Saves the card and sets the car's current readings to the card's return readings.</summary>
+        /// <summary>Saves the card; unless the car has a later card, sets its current readings to the card's return readings.</summary>
         public override void Save(ISession session)
         {
-            if (Samochod != null)
+            if (Samochod != null && !session.Query<KartaDrogowa>().Any(x => x.Samochod.Id == Samochod.Id && x.Data > Data))
             {
                 Samochod.AktualnyPrzebieg = StanLicznikaPowrot;
                 Samochod.AktualnyStanPaliwa = StanPaliwaPowrot;

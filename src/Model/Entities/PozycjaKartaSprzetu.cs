@@ -21,7 +21,10 @@ namespace Transport.Model.Entities
             DateTime od = new DateTime(rok, 1, 1), @do = od.AddYears(1);
             var q = session.Query<PozycjaKartaSprzetu>().Where(x => x.KartaSprzetu.Data >= od && x.KartaSprzetu.Data < @do);
             if (miesiac != Miesiac.Wszystkie) q = q.Where(x => x.KartaSprzetu.Miesiac == miesiac);
-            return q.ToList();
+            var list = q.ToList();
+            // Callers read each account's own positions: they are read anew, as saved now.
+            foreach (var konto in list.Select(x => x.Konto).Where(x => x != null).Distinct()) session.Refresh(konto);
+            return list;
         }
     }
 }

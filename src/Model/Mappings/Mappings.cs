@@ -21,7 +21,8 @@ namespace Transport.Model.Mappings
     internal static class Fk
     {
         // Positions owned by their parent: saved and deleted with it. Not refreshed with it: a refresh after
-        // another session deleted a position would fail on the missing row; the reloaded parent reads them anew.
+        // another session deleted a position would fail on the missing row; the card DTOs refresh the parent,
+        // which reads its positions anew, then each of them.
         public static void Owned<TParent, TChild>(IBagPropertiesMapper<TParent, TChild> c, string column)
         {
             c.Key(k => k.Column(column));
