@@ -191,7 +191,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     {
         private readonly Dictionary<Control, ValidationRule> _rules = new Dictionary<Control, ValidationRule>();
         private readonly ErrorProvider _errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
-        public DXValidationProvider() { }
         public DXValidationProvider(IContainer container) { container?.Add(this); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -216,9 +215,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             return ok;
         }
 
-        /// <summary>The error text shown for the editor, "" when none.</summary>
-        public string GetError(Control control) => _errors.GetError(control);
-
         protected override void Dispose(bool disposing)
         {
             if (disposing) _errors.Dispose();
@@ -236,8 +232,6 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
     }
 
@@ -295,8 +289,6 @@ namespace DevExpress.XtraEditors
         public SpinEdit() { TextAlign = HorizontalAlignment.Right; ShowValue(); }
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
-        public event EventHandler ValueChanged;
-
         public decimal Value
         {
             get => _value;
@@ -313,7 +305,7 @@ namespace DevExpress.XtraEditors
             _setting = false;
         }
 
-        private void RaiseChanged() { ValueChanged?.Invoke(this, EventArgs.Empty); base.OnEditValueChanged(); }
+        private void RaiseChanged() => base.OnEditValueChanged();
 
         protected override void OnEditValueChanged()
         {

@@ -54,7 +54,6 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public int GroupIndex { get; set; } = -1;
-        public ColumnSortOrder SortOrder { get; set; }
         public int Width { get => _width; set { _width = value; Changed(); } }
 
         /// <summary>True when the column is shown (VisibleIndex >= 0).</summary>
@@ -86,7 +85,6 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(GridView view) { _view = view; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
         protected override void InsertItem(int index, GridColumn item) { item.View = _view; base.InsertItem(index, item); _view.OnColumnsChanged(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); _view.OnColumnsChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); _view.OnColumnsChanged(); }
@@ -144,7 +142,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _editable = true;
         internal GridOptionsBehavior(GridView view) { _view = view; }
         public bool Editable { get => _editable; set { _editable = value; _view.OnColumnsChanged(); } }
-        public bool ReadOnly { get; set; }
         public bool AutoSelectAllInEditor { get; set; } = true;
     }
 

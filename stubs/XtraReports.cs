@@ -247,7 +247,6 @@ namespace DevExpress.XtraReports.UI
     {
         public BandCollection Bands { get; } = new BandCollection();
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
         public bool RequestParameters { get; set; } = true;
         public CalculatedFieldCollection CalculatedFields { get; } = new CalculatedFieldCollection();
         public FormattingRuleSheet FormattingRuleSheet { get; } = new FormattingRuleSheet();
@@ -262,12 +261,11 @@ namespace DevExpress.XtraReports.UI
         internal override IEnumerable<XRControl> Children => Bands;
     }
 
-    public class ReportPrintTool : IDisposable
+    public class ReportPrintTool
     {
         public ReportPrintTool(XtraReport report) : this(report, true) { }
         public ReportPrintTool(XtraReport report, bool forceDocumentCreation) { Report = report; }
         public XtraReport Report { get; }
-        public void Dispose() { }
 
         /// <summary>Raises BeforePrint (report, then its controls), then shows the modal preview window.</summary>
         public DialogResult ShowPreviewDialog()

@@ -148,7 +148,6 @@ namespace Transport.Forms
         private void InitializeComponent()
         {
             components = new Container();
-            var conditionValidationRule1 = new ConditionValidationRule();
             BarManager = new BarManager(components);
             bar1 = new Bar();
             ZapiszZamknij = new BarLargeButtonItem();
@@ -291,12 +290,6 @@ namespace Transport.Forms
             imie.Size = new Size(530, 20);
             imie.StyleController = layoutControl1;
             imie.TabIndex = 4;
-            // 
-            // ValidationProvider
-            // 
-            conditionValidationRule1.ConditionOperator = ConditionOperator.IsNotBlank;
-            conditionValidationRule1.ErrorText = "This value is not valid";
-            ValidationProvider.SetValidationRule(nazwisko, conditionValidationRule1);
             // 
             // layoutControlGroup1
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -9,62 +10,132 @@ using DevExpress.XtraGrid.Views.Grid;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Transport.Class;
+using Transport.Model.Class;
 using Transport.Model.Entities;
+using Transport.Model.Enums;
 using Xunit;
 
 namespace Transport.Tests
 {
     /// <summary>
-    /// The bar jobs that every grid shares: Drukuj, Eksport do Ms Excel, Zarządzanie, Zapisz ustawienia.
+    /// The bar jobs that every grid shares, each over the six grids with one row put in first: Drukuj,
+    /// Eksport do Ms Excel, Zapisz ustawienia, Zarządzanie (the column chooser).
     /// </summary>
     public class GridToolbarTests
     {
-        [Theory]
-        [InlineData("Pracownicy")]
-        [InlineData("Opłata środowiskowa")]
-        [InlineData("Konta")]
-        [InlineData("Sprzęt")]
-        [InlineData("Karty drogowe")]
-        [InlineData("Karty sprzętu")]
-        public void DrukEksportIUkladKolumn(string caption)
+        public static readonly TheoryData<string> Gridy = new TheoryData<string>
         {
-            TestDb.Reset();
+            "Pracownicy", "Opłata środowiskowa", "Konta", "Sprzęt", "Karty drogowe", "Karty sprzętu"
+        };
+
+        [Theory]
+        [MemberData(nameof(Gridy))]
+        public void Drukuj_PodgladPokazujeWiersz(string caption)
+        {
+            var tekst = JedenWiersz(caption);
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<Control>(main, caption);
-                var view = Ui.Get<GridView>(grid, "gridView");
-
                 string[] tytuly = null;
-                Ui.OnPreview((t, _) => tytuly = t);
+                List<string[]> wiersze = null;
+                Ui.OnPreview((t, w) => { tytuly = t; wiersze = w; });
                 Ui.Click(grid, "drukuj");
                 Ui.Pump();
-                Assert.Contains("Wydruk danych", tytuly);
 
-                var plik = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop), "Export.xlsx");
+                Assert.Contains("Wydruk danych", tytuly);
+                Assert.Contains(tekst, wiersze.Single());
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Gridy))]
+        public void Eksport_PlikMaNaglowkiIWiersz(string caption)
+        {
+            var tekst = JedenWiersz(caption);
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<Control>(main, caption);
+                var plik = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Export.xlsx");
                 File.Delete(plik);
                 try { Ui.Click(grid, "excel"); }
                 catch (Win32Exception) { } // Mono's Process.Start cannot open the document afterwards
-                var widoczne = Widoczne(view);
-                Assert.Equal(widoczne.Select(c => string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption), PierwszyWiersz(plik));
 
-                Ui.Click(grid, "wyburKolumn");
-                var okno = Application.OpenForms.Cast<Form>().Last(f => Pola(f).Any());
-                Pola(okno).First(x => x.Checked).Checked = false;
-                okno.Close();
-                var ukryta = widoczne.Except(Widoczne(view)).Single().FieldName;
+                var wiersze = Wiersze(plik);
+                Assert.Equal(Widoczne(Ui.Get<GridView>(grid, "gridView")).Select(c => string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption), wiersze[0]);
+                Assert.Contains(tekst, wiersze.Skip(1).Single());
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Gridy))]
+        public void ZapiszUstawienia_UkladWracaTylkoTemuUzytkownikowi(string caption)
+        {
+            JedenWiersz(caption);
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<Control>(main, caption);
+                var ukryta = Widoczne(Ui.Get<GridView>(grid, "gridView")).First();
+                ukryta.Visible = false;
                 Ui.Click(grid, "zapiszListe");
 
                 grid = Ui.OpenGrid<Control>(main, caption);
-                Assert.False(Kolumna(grid, ukryta).Visible);
-
-                using (var session = Model.Class.DataConnector.Instance.OpenSession())
+                Assert.False(Kolumna(grid, ukryta.FieldName).Visible);
+                using (var session = DataConnector.Instance.OpenSession())
                 {
                     var inny = new User { Login = "inny" };
                     inny.Save(session);
                     Config.Instance.User = inny;
                 }
                 grid = Ui.OpenGrid<Control>(main, caption);
-                Assert.True(Kolumna(grid, ukryta).Visible);
+                Assert.True(Kolumna(grid, ukryta.FieldName).Visible);
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Gridy))]
+        public void Zarzadzanie_OdznaczonaKolumnaZnikaZTabeli(string caption)
+        {
+            JedenWiersz(caption);
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<Control>(main, caption);
+                var view = Ui.Get<GridView>(grid, "gridView");
+                var widoczne = Widoczne(view);
+                Ui.Click(grid, "wyburKolumn");
+                var okno = Application.OpenForms.Cast<Form>().Last(f => Pola(f).Any());
+                Pola(okno).First(x => x.Checked).Checked = false;
+                okno.Close();
+
+                var ukryta = widoczne.Except(Widoczne(view)).Single();
+                var tabela = Ui.Get<Control>(grid, "grid").Controls.Find("table", true).OfType<DataGridView>().Single();
+                Assert.Equal(widoczne.Where(c => c != ukryta).Select(c => c.Caption), tabela.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                Assert.Equal(1, tabela.Rows.Count);
+            }
+        }
+
+        /// <summary>Puts one row into the grid of <paramref name="caption"/> (a card dated today) and gives a text that its row shows.</summary>
+        private static string JedenWiersz(string caption)
+        {
+            TestDb.Reset();
+            var samochod = caption == "Karty drogowe" ? TestDb.Samochod("KR 1") : 0;
+            using (var s = DataConnector.Instance.OpenSession())
+            {
+                var dzis = DateTime.Today;
+                switch (caption)
+                {
+                    case "Pracownicy": new Pracownik { Imię = "Anna", Nazwisko = "Nowak" }.Save(s); return "Nowak";
+                    case "Opłata środowiskowa": new OpłataSrodowiskowa { Nazwa = "Opłata A" }.Save(s); return "Opłata A";
+                    case "Konta": new Konto { NumerKonta = "501-01" }.Save(s); return "501-01";
+                    case "Sprzęt": new Sprzet { Nazwa = "Koparka" }.Save(s); return "Koparka";
+                    case "Karty drogowe":
+                        new KartaDrogowa { Samochod = ModelBase.SGetById<Samochod>(samochod, s), Data = dzis, Miesiac = (Miesiac)dzis.Month, NumerFakturyTankowania = "FV 1" }.Save(s);
+                        return "FV 1";
+                    default:
+                        var sprzet = new Sprzet { Nazwa = "Koparka" };
+                        sprzet.Save(s);
+                        new KartaSprzetu { Sprzet = sprzet, Data = dzis, Miesiac = (Miesiac)dzis.Month }.Save(s);
+                        return "Koparka";
+                }
             }
         }
 
@@ -77,17 +148,16 @@ namespace Transport.Tests
         private static CheckBox[] Pola(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => x is CheckBox pole ? new[] { pole } : Pola(x)).ToArray();
 
-        private static string[] PierwszyWiersz(string plik)
+        private static List<string[]> Wiersze(string plik)
         {
             using (var doc = SpreadsheetDocument.Open(plik, false))
             {
                 var wb = doc.WorkbookPart;
-                var arkusz = wb.WorksheetParts.First().Worksheet;
                 var wspolne = wb.SharedStringTablePart?.SharedStringTable.Elements<SharedStringItem>().Select(x => x.InnerText).ToArray();
-                return arkusz.Descendants<Row>().First().Elements<Cell>().Select(c =>
+                return wb.WorksheetParts.First().Worksheet.Descendants<Row>().Select(r => r.Elements<Cell>().Select(c =>
                     c.DataType?.Value == CellValues.SharedString ? wspolne[int.Parse(c.CellValue.Text)]
                     : c.DataType?.Value == CellValues.InlineString ? c.InlineString.InnerText
-                    : c.CellValue?.Text).ToArray();
+                    : c.CellValue?.Text).ToArray()).ToList();
             }
         }
     }

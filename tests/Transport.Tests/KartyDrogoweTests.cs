@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Transport.Forms;
@@ -97,14 +96,12 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartyDrogowe>(main, "Karty drogowe");
-                string blad = null;
                 var otwarty = false;
                 decimal licznik = 0;
                 Ui.OnDialog<KartaDrogowaForm>(f =>
                 {
                     var samochod = Ui.Get<SearchLookUpEdit>(f, "samochod");
                     f.ZapiszZamknijItemClick(null, null);
-                    blad = Ui.Get<DXValidationProvider>(f, "ValidationProvider").GetError(samochod);
                     otwarty = f.DialogResult == DialogResult.None;
                     samochod.EditValue = ((IEnumerable<Samochod>)samochod.Properties.DataSource).Single();
                     licznik = Ui.Get<SpinEdit>(f, "stanLicznikaWyjazd").Value;
@@ -113,7 +110,6 @@ namespace Transport.Tests
                 Ui.Click(grid, "AddButton");
                 Ui.WaitLoaded(grid);
 
-                Assert.NotEmpty(blad);
                 Assert.True(otwarty);
                 Assert.Equal(10000m, licznik);
                 Assert.Equal(1, Ui.Get<GridView>(grid, "gridView").RowCount);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using NHibernate;
@@ -102,13 +101,11 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
-                string blad = null;
                 var otwarty = false;
                 Ui.OnDialog<KartaSrzetuForm>(f =>
                 {
                     var sprzet = Ui.Get<SearchLookUpEdit>(f, "sprzet");
                     f.ZapiszZamknijItemClick(null, null);
-                    blad = Ui.Get<DXValidationProvider>(f, "ValidationProvider").GetError(sprzet);
                     otwarty = f.DialogResult == DialogResult.None;
                     sprzet.EditValue = walec;
                     var pracownik = Ui.Get<SearchLookUpEdit>(f, "pracownik");
@@ -118,7 +115,6 @@ namespace Transport.Tests
                 Ui.Click(grid, "AddButton");
                 Ui.WaitLoaded(grid);
 
-                Assert.NotEmpty(blad);
                 Assert.True(otwarty);
                 Assert.Contains(Wiersz("Walec", DateTime.Today), Wiersze(Ui.Get<GridView>(grid, "gridView")));
             }

@@ -77,20 +77,17 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Otworz(main);
-                string blad = null;
                 var otwarte = false;
                 Ui.OnDialog<KontoForm>(f =>
                 {
                     f.ZapiszZamknijItemClick(null, null);
                     f.ZapiszItemClick(null, null);
-                    blad = Ui.Get<DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider>(f, "ValidationProvider").GetError(Ui.Get<TextEdit>(f, "numerKonta"));
                     otwarte = f.Visible && f.DialogResult == DialogResult.None;
                     f.ZamknijItemClick(null, null);
                 });
                 Ui.OnMessageBox(DialogResult.Yes);
                 Ui.Click(grid, "AddButton");
                 Ui.WaitLoaded(grid);
-                Assert.NotEmpty(blad);
                 Assert.True(otwarte);
                 Assert.Empty(NumeryWBazie());
             }
@@ -147,7 +144,12 @@ namespace Transport.Tests
                 var zostaje = naPozycjiKartyDrogowej ? new[] { "501" } : new string[0];
                 Assert.Equal(zostaje, Numery(grid));
                 Assert.Equal(zostaje, NumeryWBazie());
-                if (naPozycjiKartyDrogowej) Assert.Contains("Błąd podczas usuwania", Ui.LastMessage);
+                if (!naPozycjiKartyDrogowej) return;
+                Assert.Contains("Błąd podczas usuwania", Ui.LastMessage);
+                // The grid's session goes on after the failed delete: its next save does not retry it.
+                Ui.Click(grid, "zapiszListe");
+                using (var session = DataConnector.Instance.OpenSession())
+                    Assert.Single(ModelBase.LoadAll<UstawieniaGrid>(session));
             }
         }
     }

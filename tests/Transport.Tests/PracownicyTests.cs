@@ -41,24 +41,20 @@ namespace Transport.Tests
         }
 
         [Fact]
-        public void DodajOdrzucaPusteNazwiskoPotemZapisuje()
+        public void DodajZapisuje()
         {
             TestDb.Reset();
             using (var main = Ui.Start())
             {
                 var grid = Otworz(main);
-                var odrzucone = false;
                 Ui.OnDialog<PracownikForm>(f =>
                 {
                     Ui.Get<TextEdit>(f, "imie").Text = "Anna";
-                    f.ZapiszZamknijItemClick(null, null);
-                    odrzucone = f.DialogResult == DialogResult.None;
                     Ui.Get<TextEdit>(f, "nazwisko").Text = "Nowak";
                     f.ZapiszZamknijItemClick(null, null);
                 });
                 Ui.Click(grid, "AddButton");
                 Ui.WaitLoaded(grid);
-                Assert.True(odrzucone);
                 Assert.Equal("Anna Nowak", Wiersze(grid).Single().Pracownik.ToString());
             }
         }

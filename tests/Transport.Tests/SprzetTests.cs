@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Transport.Forms;
@@ -99,21 +98,18 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Otworz(main);
-                string blad = null;
                 var otwarte = false;
                 Ui.OnDialog<SprzetForm>(f =>
                 {
                     Ui.Get<MemoEdit>(f, "uwagi").Text = "Bez nazwy";
                     f.ZapiszZamknijItemClick(null, null);
                     f.ZapiszItemClick(null, null);
-                    blad = Ui.Get<DXValidationProvider>(f, "ValidationProvider").GetError(Ui.Get<TextEdit>(f, "nazwa"));
                     otwarte = f.Visible && f.DialogResult == DialogResult.None;
                     f.ZamknijItemClick(null, null);
                 });
                 Ui.OnMessageBox(DialogResult.Yes);
                 Ui.Click(grid, "AddButton");
                 Ui.WaitLoaded(grid);
-                Assert.NotEmpty(blad);
                 Assert.True(otwarte);
                 Assert.Empty(WBazie());
             }

@@ -11,18 +11,12 @@ namespace Transport.Model.Entities
     /// <summary>A machine or piece of equipment with work cards.</summary>
     public class Sprzet : ModelBase
     {
-        public Sprzet()
-        {
-            KartaSprzetu = new List<KartaSprzetu>();
-        }
-
         public virtual string Nazwa { get; set; }
         public virtual Pracownik DomyslnyPracownik { get; set; }
         public virtual string Uwagi { get; set; }
         public virtual double WymianaOleju { get; set; }
         public virtual DateTime? WymianaOlejuData { get; set; }
         public virtual DateTime? Przeglad { get; set; }
-        public virtual IList<KartaSprzetu> KartaSprzetu { get; set; }
 
         public static List<SprzetDto> LoadAll(ISession session)
         {

@@ -152,7 +152,6 @@ namespace Transport.Model.Mappings
             Property(x => x.WymianaOleju);
             Property(x => x.WymianaOlejuData);
             Property(x => x.Przeglad);
-            Bag(x => x.KartaSprzetu, c => Fk.Users(c, "sprzet_id"), r => r.OneToMany());
         }
     }
 
