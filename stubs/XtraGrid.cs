@@ -1,8 +1,10 @@
 // Stand-in for DevExpress XtraGrid (GridControl, GridView, columns): outside code that can't be had
 // here. GridControl is a UserControl hosting a DataGridView that shows the rows of DataSource in the
 // view's visible columns; it re-reads them on RefreshDataSource/RefreshData, filters through an
-// auto-filter row of text boxes, saves and restores the column layout as XML, opens a column chooser
-// and exports the shown table to .xlsx (DocumentFormat.OpenXml). No grouping, sorting or summaries UI.
+// auto-filter row of text boxes, groups the rows by one column (GroupIndex, or the column header's context
+// menu) under group rows that show the view's Count group summaries, saves and restores the column layout
+// as XML, opens a column chooser and exports the shown data rows to .xlsx (DocumentFormat.OpenXml).
+// No sorting UI.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -41,7 +43,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumn : Component
     {
         private bool _visible;
-        private int _visibleIndex = -1, _width = 75;
+        private int _visibleIndex = -1, _width = 75, _groupIndex = -1;
         private string _caption;
         internal GridView View;
         internal string FilterText = "";
@@ -53,7 +55,7 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public int GroupIndex { get; set; } = -1;
+        public int GroupIndex { get => _groupIndex; set { _groupIndex = value; Changed(); } }
         public int Width { get => _width; set { _width = value; Changed(); } }
 
         /// <summary>True when the column is shown (VisibleIndex >= 0).</summary>
@@ -202,6 +204,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CellValueChangedEventHandler CellValueChanged;
         internal void OnCellValueChanged(int row, GridColumn column, object value) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(row, column, value));
 
+        /// <summary>The group row's summaries: each Count item that CustomSummaryExists lets show, through its DisplayFormat.</summary>
+        internal string GroupSummaryText(int count) => string.Concat(GroupSummary.Where(s =>
+        {
+            var e = new CustomSummaryExistEventArgs(s, 0);
+            CustomSummaryExists?.Invoke(this, e);
+            return e.Exists && s.SummaryType == SummaryItemType.Count;
+        }).Select(s => FormatInfo.Format(count, s.DisplayFormat)));
+
         internal void OnColumnsChanged() { if (GridControl?.MainView == this) GridControl.Rebuild(false); }
 
         /// <summary>The bound object of the focused row, null when none.</summary>
@@ -309,6 +319,7 @@ namespace DevExpress.XtraGrid
         private List<GridColumn> _shownColumns = new List<GridColumn>();
         private readonly HashSet<RepositoryItem> _watched = new HashSet<RepositoryItem>();
         internal List<object> ShownRows = new List<object>();
+        private List<int> _rowOfLine = new List<int>(); // the ShownRows index of each table line, -1 for a group row
         internal int FocusIndex = GridView.InvalidRowHandle;
 
         public GridControl()
@@ -322,8 +333,19 @@ namespace DevExpress.XtraGrid
             _filterPanel = new Panel { Name = "autoFilterRow", Dock = DockStyle.Top, Height = 22, Visible = false };
             Controls.Add(_table);
             Controls.Add(_filterPanel);
-            _table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OnDoubleClick(EventArgs.Empty); };
-            _table.CurrentCellChanged += (s, e) => { if (!_syncing && _table.CurrentCell != null) FocusIndex = _table.CurrentCell.RowIndex; };
+            _table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && _rowOfLine[e.RowIndex] >= 0) OnDoubleClick(EventArgs.Empty); };
+            _table.CurrentCellChanged += (s, e) =>
+            {
+                if (!_syncing && _table.CurrentCell != null && _rowOfLine[_table.CurrentCell.RowIndex] >= 0) FocusIndex = _rowOfLine[_table.CurrentCell.RowIndex];
+            };
+            _table.ColumnHeaderMouseClick += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Right || !(_table.Columns[e.ColumnIndex].Tag is GridColumn column)) return;
+                var menu = new ContextMenuStrip();
+                menu.Items.Add("Grupuj według tej kolumny", null, (o, a) => { foreach (var c in View.Columns) c.GroupIndex = c == column ? 0 : -1; });
+                menu.Items.Add("Bez grupowania", null, (o, a) => { foreach (var c in View.Columns) c.GroupIndex = -1; });
+                menu.Show(Cursor.Position);
+            };
             _table.CellValueChanged += OnCellEdited;
             _table.DataError += (s, e) => e.ThrowException = false;
             _table.ColumnWidthChanged += (s, e) =>
@@ -360,7 +382,7 @@ namespace DevExpress.XtraGrid
         {
             if (FocusIndex < 0 || FocusIndex >= _table.Rows.Count || _table.Columns.Count == 0) return;
             _syncing = true;
-            try { _table.CurrentCell = _table.Rows[FocusIndex].Cells[0]; } catch (Exception) { }
+            try { _table.CurrentCell = _table.Rows[_rowOfLine.IndexOf(FocusIndex)].Cells[0]; } catch (Exception) { }
             _syncing = false;
         }
 
@@ -444,17 +466,38 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>Fills the table with the rows kept by the auto-filter row, keeping the focused index.</summary>
+        /// <summary>
+        /// Fills the table with the rows kept by the auto-filter row, keeping the focused index. Grouped by a
+        /// column, the rows are ordered by its value, each group under a group row with the value and summaries.
+        /// </summary>
         private void FillRows()
         {
             var filters = _filterPanel.Visible ? _shownColumns.Where(c => !string.IsNullOrEmpty(c.FilterText)).ToList() : new List<GridColumn>();
             ShownRows = _all.Where(r => filters.All(c => CellText(r, c).IndexOf(c.FilterText, StringComparison.CurrentCultureIgnoreCase) >= 0)).ToList();
+            var grouped = View?.GroupedColumns[0];
+            if (grouped != null)
+                ShownRows = ShownRows.OrderBy(r => Reflect.GetPath(r, grouped.FieldName) is object v ? v is IComparable ? v : CellText(r, grouped) : null).ToList();
             _syncing = true;
             try
             {
                 _table.Rows.Clear();
-                foreach (var row in ShownRows)
-                    _table.Rows.Add(_shownColumns.Select(c => (object)CellText(row, c)).ToArray());
+                _rowOfLine.Clear();
+                int index = 0;
+                foreach (var group in ShownRows.GroupBy(r => grouped == null ? "" : CellText(r, grouped)))
+                {
+                    if (grouped != null && _table.Columns.Count > 0)
+                    {
+                        var line = _table.Rows.Add(grouped.Caption + ": " + group.Key + View.GroupSummaryText(group.Count()));
+                        _table.Rows[line].ReadOnly = true;
+                        _table.Rows[line].DefaultCellStyle.BackColor = SystemColors.Control;
+                        _rowOfLine.Add(-1);
+                    }
+                    foreach (var row in group)
+                    {
+                        _table.Rows.Add(_shownColumns.Select(c => (object)CellText(row, c)).ToArray());
+                        _rowOfLine.Add(index++);
+                    }
+                }
             }
             finally { _syncing = false; }
             if (ShownRows.Count == 0) FocusIndex = GridView.InvalidRowHandle;
@@ -480,8 +523,8 @@ namespace DevExpress.XtraGrid
 
         private void OnCellEdited(object sender, DataGridViewCellEventArgs e)
         {
-            if (_syncing || e.RowIndex < 0 || e.RowIndex >= ShownRows.Count) return;
-            var row = ShownRows[e.RowIndex];
+            if (_syncing || e.RowIndex < 0 || _rowOfLine[e.RowIndex] < 0) return;
+            var row = ShownRows[_rowOfLine[e.RowIndex]];
             var column = (GridColumn)_table.Columns[e.ColumnIndex].Tag;
             var pd = Property(row, column);
             var text = _table.Rows[e.RowIndex].Cells[e.ColumnIndex].Value as string ?? "";
@@ -500,7 +543,7 @@ namespace DevExpress.XtraGrid
             _syncing = true;
             _table.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = CellText(row, column);
             _syncing = false;
-            View?.OnCellValueChanged(e.RowIndex, column, pd?.GetValue(row));
+            View?.OnCellValueChanged(_rowOfLine[e.RowIndex], column, pd?.GetValue(row));
         }
 
         /// <summary>Converts typed text into a property type (numbers and dates in the current culture;

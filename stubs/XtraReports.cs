@@ -1,7 +1,8 @@
 // Stand-in for DevExpress XtraReports (reports, bands, report controls, pivot grid): outside code that
 // can't be had here; it is a renderer, so this is a plain stand-in. ReportPrintTool.ShowPreviewDialog
 // raises the report's and its controls' BeforePrint, then shows a modal window ("ReportPreview") with the
-// report's fixed texts and a table ("rows") of its rows, one column per field that it binds.
+// report's fixed texts and a table ("rows") of its rows, one column per field that it binds; a pivot
+// report shows its row, column and data fields flat, and its labels bound to data with the first row's values.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -295,6 +296,9 @@ namespace DevExpress.XtraReports.UI
                 data = Reflect.Rows(pivot.DataSource);
                 foreach (var f in pivot.Fields.Where(f => f.Visible && f.Area != PivotArea.FilterArea))
                     columns.Add((string.IsNullOrEmpty(f.Caption) ? f.FieldName : f.Caption, f.FieldName, f.CellFormat.FormatString));
+                // The labels bound to data (a header's car and month, say) show their value from the first row.
+                foreach (var b in controls.Where(c => c.Visible && !(c is Band)).SelectMany(c => c.DataBindings))
+                    titles.Items.Add(FormatInfo.Format(Reflect.GetPath(Reflect.Rows(b.DataSource).FirstOrDefault(), b.DataMember), b.FormatString));
             }
             else
             {

@@ -35,7 +35,7 @@ namespace Transport.Forms
 
         /// <summary>
         /// Puts the grid in the window; the grid it replaces is disposed through its
-        /// IDisposable.Dispose.
+        /// IDisposable.Dispose (its session), then as a control.
         /// </summary>
         public void PokazGrid(Control grid)
         {
@@ -48,6 +48,7 @@ namespace Transport.Forms
                 return;
             Controls.Remove(poprzedni);
             ((IDisposable)poprzedni).Dispose();
+            poprzedni.Dispose();
         }
 
         private void kartyDrogowe_ItemClick(object sender, ItemClickEventArgs e) => PokazGrid(new GridKartyDrogowe());

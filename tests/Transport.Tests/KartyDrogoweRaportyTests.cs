@@ -20,6 +20,7 @@ namespace Transport.Tests
     public class KartyDrogoweRaportyTests
     {
         private static readonly DateTime Marzec = new DateTime(2025, 3, 1);
+        private static string[] Tytuly;
 
         [Fact]
         public void RozliczenieKilometrowKonta_KmNaKontoISamochod_TerenowyRazy20()
@@ -49,7 +50,7 @@ namespace Transport.Tests
         }
 
         [Fact]
-        public void RozliczenieKart_Samochodu_WierszNaPozycje()
+        public void RozliczenieKart_Samochodu_WierszNaPozycjePodSamochodemIMiesiacem()
         {
             var a = Dane();
             var wiersze = Drukuj("barLargeButtonItem3", () => Ui.OnDialog<SamochudSelectForm>(f =>
@@ -67,6 +68,8 @@ namespace Transport.Tests
                 Wiersz(d5, "502-02", "8", "Jan Kowalski", "20", "2", "60", "80", 12.1.ToString(), "70", (-57.9).ToString()),
                 Wiersz(d20, "501-01", "100", "Jan Kowalski", "100", "0", "50", "0", "33", "10", "23")
             }, wiersze.Select(Wiersz));
+            Assert.Contains("KR 1", Tytuly);
+            Assert.Contains(Marzec.ToString("MMMM-yyyy"), Tytuly);
         }
 
         [Fact]
@@ -152,7 +155,7 @@ namespace Transport.Tests
             }
         }
 
-        /// <summary>Opens the grid on March 2025, arms the dialog's answer, clicks the printout and returns the preview's rows.</summary>
+        /// <summary>Opens the grid on March 2025, arms the dialog's answer, clicks the printout and returns the preview's rows (its texts in Tytuly).</summary>
         private static List<string[]> Drukuj(string przycisk, Action dialog = null)
         {
             List<string[]> wiersze = null;
@@ -162,7 +165,7 @@ namespace Transport.Tests
                 Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 3;
                 Ui.Get<ComboBoxEdit>(grid, "rokComboBox").SelectedItem = "2025";
                 dialog?.Invoke();
-                Ui.OnPreview((_, w) => wiersze = w);
+                Ui.OnPreview((t, w) => { Tytuly = t; wiersze = w; });
                 Ui.Click(grid, przycisk);
                 Ui.Pump();
             }

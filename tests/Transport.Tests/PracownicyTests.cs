@@ -40,6 +40,31 @@ namespace Transport.Tests
             }
         }
 
+        /// <summary>Grouped by a column, each group row shows its count; grouped by Id, the grid's handler hides it.</summary>
+        [Fact]
+        public void Grupowanie_WierszGrupyPokazujeIloscWierszy_PoIdBezIlosci()
+        {
+            TestDb.Reset();
+            Dodaj("Jan", "Kowalski");
+            Dodaj("Adam", "Kowalski");
+            Dodaj("Anna", "Nowak");
+            using (var main = Ui.Start())
+            {
+                var grid = Otworz(main);
+                var view = Ui.Get<GridView>(grid, "gridView");
+                var tabela = Ui.Get<GridControl>(grid, "grid").Controls.Find("table", true).OfType<DataGridView>().Single();
+                string[] Grupy(string kolumna)
+                {
+                    view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().ToList().ForEach(c => c.GroupIndex = c.FieldName == kolumna ? 0 : -1);
+                    return tabela.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).Where(x => x.StartsWith(kolumna + ":")).ToArray();
+                }
+
+                Assert.Equal(new[] { "Nazwisko: Kowalski  ( Ilość wierszy = 2 )", "Nazwisko: Nowak  ( Ilość wierszy = 1 )" }, Grupy("Nazwisko"));
+                Assert.Equal(3, view.RowCount);
+                Assert.Equal(new[] { "Id: 1", "Id: 2", "Id: 3" }, Grupy("Id"));
+            }
+        }
+
         [Fact]
         public void DodajZapisuje()
         {
