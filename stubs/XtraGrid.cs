@@ -338,6 +338,12 @@ namespace DevExpress.XtraGrid
             {
                 if (!_syncing && _table.CurrentCell != null && _rowOfLine[_table.CurrentCell.RowIndex] >= 0) FocusIndex = _rowOfLine[_table.CurrentCell.RowIndex];
             };
+            _table.RowPostPaint += (s, e) => // a group row's text across the whole row
+            {
+                if (e.RowIndex >= _rowOfLine.Count || _rowOfLine[e.RowIndex] >= 0) return;
+                e.Graphics.FillRectangle(SystemBrushes.Control, e.RowBounds);
+                TextRenderer.DrawText(e.Graphics, (string)_table.Rows[e.RowIndex].Cells[0].Value, _table.Font, e.RowBounds, SystemColors.ControlText, TextFormatFlags.VerticalCenter);
+            };
             _table.ColumnHeaderMouseClick += (s, e) =>
             {
                 if (e.Button != MouseButtons.Right || !(_table.Columns[e.ColumnIndex].Tag is GridColumn column)) return;
@@ -489,7 +495,6 @@ namespace DevExpress.XtraGrid
                     {
                         var line = _table.Rows.Add(grouped.Caption + ": " + group.Key + View.GroupSummaryText(group.Count()));
                         _table.Rows[line].ReadOnly = true;
-                        _table.Rows[line].DefaultCellStyle.BackColor = SystemColors.Control;
                         _rowOfLine.Add(-1);
                     }
                     foreach (var row in group)
