@@ -9,7 +9,7 @@ using Transport.Model.Enums;
 
 namespace Transport.Model.Entities
 {
-    /// <summary>A vehicle. AktualnyPrzebieg and AktualnyStanPaliwa are set by saving its road cards.</summary>
+    /// <summary>A vehicle. AktualnyPrzebieg and AktualnyStanPaliwa follow its latest road card when one is saved.</summary>
     public class Samochod : ModelBase
     {
         public Samochod()
