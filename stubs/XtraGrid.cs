@@ -55,7 +55,7 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public int GroupIndex { get => _groupIndex; set { _groupIndex = value; Changed(); } }
+        public int GroupIndex { get => _groupIndex; set { if (_groupIndex == value) return; _groupIndex = value; Changed(); } }
         public int Width { get => _width; set { _width = value; Changed(); } }
 
         /// <summary>True when the column is shown (VisibleIndex >= 0).</summary>
@@ -347,9 +347,10 @@ namespace DevExpress.XtraGrid
             _table.ColumnHeaderMouseClick += (s, e) =>
             {
                 if (e.Button != MouseButtons.Right || !(_table.Columns[e.ColumnIndex].Tag is GridColumn column)) return;
+                EventHandler grupuj(GridColumn by) => (o, a) => { foreach (var c in View.Columns) c.GroupIndex = c == by ? 0 : -1; };
                 var menu = new ContextMenuStrip();
-                menu.Items.Add("Grupuj według tej kolumny", null, (o, a) => { foreach (var c in View.Columns) c.GroupIndex = c == column ? 0 : -1; });
-                menu.Items.Add("Bez grupowania", null, (o, a) => { foreach (var c in View.Columns) c.GroupIndex = -1; });
+                menu.Items.Add("Grupuj według tej kolumny", null, grupuj(column));
+                menu.Items.Add("Bez grupowania", null, grupuj(null));
                 menu.Show(Cursor.Position);
             };
             _table.CellValueChanged += OnCellEdited;
