@@ -246,13 +246,16 @@ namespace Transport.Forms
         #region IDisposable Members
 
         /// <summary>
-        /// Releases the session opened in the constructor.
+        /// Releases the session opened in the constructor, then the form itself.
         /// </summary>
         public void Dispose()
         {
+            // Already disposed as a control (closed after Show, say): its session is closed too.
+            if (IsDisposed) return;
             Session.Clear();
             Session.Close();
             Session.Dispose();
+            base.Dispose();
             GC.SuppressFinalize(this);
             GC.Collect();
         }
@@ -272,6 +275,8 @@ namespace Transport.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+                Session?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -169,13 +169,16 @@ namespace Transport.Forms
 
         /// <summary>
         /// Releases the session opened in the constructor. Clear comes first, so tracked entities
-        /// are detached before Close.
+        /// are detached before Close. Then the form itself is disposed.
         /// </summary>
         public void Dispose()
         {
+            // Already disposed as a control (closed after Show, say): its session is closed too.
+            if (IsDisposed) return;
             Session.Clear();
             Session.Close();
             Session.Dispose();
+            base.Dispose();
             GC.SuppressFinalize(this);
             GC.Collect();
         }
@@ -197,6 +200,8 @@ namespace Transport.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+                Session?.Dispose();
             base.Dispose(disposing);
         }
 

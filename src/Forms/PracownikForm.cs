@@ -124,13 +124,16 @@ namespace Transport.Forms
         #region Dekonstruktor
         /// <summary>
         /// Clears and closes the form's own session, so the entity is detached once the form is
-        /// disposed.
+        /// disposed, then disposes the form itself.
         /// </summary>
         public void Dispose()
         {
+            // Already disposed as a control (closed after Show, say): its session is closed too.
+            if (IsDisposed) return;
             Session.Clear();
             Session.Close();
             Session.Dispose();
+            base.Dispose();
             GC.SuppressFinalize(this);
             GC.Collect();
         }
@@ -142,6 +145,8 @@ namespace Transport.Forms
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing)
+                Session?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -127,9 +127,12 @@ namespace Transport.Forms
         #region Dekonstruktor
         public void Dispose()
         {
+            // Already disposed as a control (closed after Show, say): its session is closed too.
+            if (IsDisposed) return;
             Session.Clear();
             Session.Close();
             Session.Dispose();
+            base.Dispose();
             GC.SuppressFinalize(this);
             GC.Collect();
         }
@@ -141,6 +144,8 @@ namespace Transport.Forms
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing)
+                Session?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -53,8 +53,10 @@ namespace Transport.Tests
             {
                 var grid = Otworz(main);
                 var odrzucone = false;
+                OplataSrodowiskowaForm okno = null;
                 Ui.OnDialog<OplataSrodowiskowaForm>(f =>
                 {
+                    okno = f;
                     var dodaj = Ui.Get<SimpleButton>(f, "dodajButton");
                     dodaj.PerformClick();
                     dodaj.PerformClick();
@@ -69,6 +71,8 @@ namespace Transport.Tests
                 Ui.Click(grid, "AddButton");
                 Ui.WaitLoaded(grid);
                 Assert.True(odrzucone);
+                Assert.True(okno.IsDisposed);
+                Assert.False(okno.Session.IsOpen);
                 var oplata = ZBazy(Wiersze(grid).Single().Id);
                 Assert.Equal("Benzyna", oplata.Nazwa);
                 Assert.Equal(new[] { 15.5 }, oplata.Pozycje.Select(x => x.Kwota));

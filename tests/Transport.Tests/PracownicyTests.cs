@@ -72,8 +72,10 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Otworz(main);
+                PracownikForm okno = null;
                 Ui.OnDialog<PracownikForm>(f =>
                 {
+                    okno = f;
                     Ui.Get<TextEdit>(f, "imie").Text = "Anna";
                     Ui.Get<TextEdit>(f, "nazwisko").Text = "Nowak";
                     f.ZapiszZamknijItemClick(null, null);
@@ -81,7 +83,19 @@ namespace Transport.Tests
                 Ui.Click(grid, "AddButton");
                 Ui.WaitLoaded(grid);
                 Assert.Equal("Anna Nowak", Wiersze(grid).Single().Pracownik.ToString());
+                Assert.True(okno.IsDisposed);
+                Assert.False(okno.Session.IsOpen);
             }
+        }
+
+        /// <summary>Disposed as a control (the hosting path, not the form's own Dispose), the form closes its session too.</summary>
+        [Fact]
+        public void UsunietyJakoKontrolka_ZamykaSesje()
+        {
+            TestDb.Reset();
+            var okno = new PracownikForm();
+            ((Control)okno).Dispose();
+            Assert.False(okno.Session.IsOpen);
         }
 
         [Theory]
