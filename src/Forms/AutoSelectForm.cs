@@ -13,7 +13,7 @@ namespace Transport.Forms
     /// <summary>
     /// Chooses a car, a month and a year (and the print date) for the monthly mileage printouts.
     /// The car list is read through the dialog's own session, which also loads the chosen car;
-    /// callers do not dispose the dialog, so the session is closed when the window closes.
+    /// the session is closed when the window closes, and callers dispose the dialog after use.
     /// </summary>
     public class AutoSelectForm : BaseForm
     {

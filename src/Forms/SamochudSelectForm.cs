@@ -14,7 +14,7 @@ namespace Transport.Forms
 {
     /// <summary>
     /// Chooses what a settlement is printed for: the kind of card, the car or the equipment, the
-    /// month and the year. Callers neither dispose it nor show a splash first, so the session
+    /// month and the year. Callers show no splash first and dispose it after use; the session
     /// opened for the lookups is closed when the window closes; the chosen entities are
     /// rows of the lookups, fully loaded.
     /// </summary>

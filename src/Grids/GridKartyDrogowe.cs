@@ -149,11 +149,14 @@ namespace Transport.Grids
             
             // Adds a row-count summary to group rows. Tag 1 marks it so
             // gridView_CustomSummaryExists can recognise it.
-            GridGroupSummaryItem summaryItem = gridView.GroupSummary.Add();
-            summaryItem.FieldName = "Id";
-            summaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
-            summaryItem.Tag = 1;
-            summaryItem.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            if (gridView.GroupSummary.Count == 0)
+            {
+                GridGroupSummaryItem summaryItem = gridView.GroupSummary.Add();
+                summaryItem.FieldName = "Id";
+                summaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
+                summaryItem.Tag = 1;
+                summaryItem.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            }
 
             grid.Refresh();
 
@@ -170,12 +173,13 @@ namespace Transport.Grids
         }
 
         /// <summary>
-        /// Month names are appended on every call. Each reload therefore adds the enum names again.
+        /// Month names are added on the first call only; reloads keep them and the chosen month.
         /// </summary>
         private void FillFilter(IList<SamochodDto> list)
         {
             
-            statusComboBox.Properties.Items.AddRange(Transport.Class.Enums.GetEnumCollectionOfString<Miesiac>());
+            if (statusComboBox.Properties.Items.Count == 0)
+                statusComboBox.Properties.Items.AddRange(Transport.Class.Enums.GetEnumCollectionOfString<Miesiac>());
             // Defaults to the current month only when no month or the "all" entry is selected.
             // Because month names follow index 0, the index equals the month number.
             if (this.statusComboBox.SelectedIndex <= 0)
@@ -316,9 +320,8 @@ namespace Transport.Grids
             link.Landscape = true;
 
             link.CreateMarginalHeaderArea += new CreateAreaEventHandler(Link_CreateMarginalHeaderArea1);
-            link.CreateDocument();
-
             link.PaperKind = DXPaperKind.A4;
+            link.CreateDocument();
 
             link.ShowPreview();
         }
@@ -341,7 +344,15 @@ namespace Transport.Grids
         {
             string DestinationPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop), "Export.xlsx");
 
-            gridView.ExportToXlsx(DestinationPath, new XlsxExportOptions(DevExpress.XtraPrinting.TextExportMode.Text));
+            try
+            {
+                gridView.ExportToXlsx(DestinationPath, new XlsxExportOptions(DevExpress.XtraPrinting.TextExportMode.Text));
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
+            }
 
             Process.Start(new ProcessStartInfo(DestinationPath) { UseShellExecute = true });
         }
@@ -430,8 +441,9 @@ namespace Transport.Grids
             GridView view = sender as GridView;
             int mode = Convert.ToInt32((e.Item as GridSummaryItem)?.Tag);
             
-            // GroupedColumns is indexed by the group level the summary belongs to.
-            GridColumn column = view?.GroupedColumns[e.GroupLevel];
+            // GroupedColumns is indexed by the group level the summary belongs to; a total summary
+            // has level -1 and no column.
+            GridColumn column = e.GroupLevel < 0 ? null : view?.GroupedColumns[e.GroupLevel];
             if (column == null) return;
             if (string.CompareOrdinal(column.FieldName, "Id") == 0 && mode == 1)
             {
@@ -449,7 +461,9 @@ namespace Transport.Grids
         public void Dispose()
         {
 
-            LoadThread.Join();
+            // Already disposed with its hosting form: its session is closed too.
+            if (IsDisposed) return;
+            LoadThread?.Join();
 
             _gridSource.Clear();
             _ustawienia = null;
@@ -457,6 +471,7 @@ namespace Transport.Grids
             _session.Clear();
             _session.Close();
             _session.Dispose();
+            base.Dispose();
 
             GC.Collect();
             
@@ -577,10 +592,10 @@ namespace Transport.Grids
                 // that condition.
                 foreach (var item in samochody.Where(item => item != null && item.Zablokowany == false))
                 {
-                   // A vehicle is included when it has no start-of-use date, or when either its
-                   // start year is not after the selected year or its start month is not after the
-                   // selected month.
-                   if (!item.DataRozpoczeciaUzytkowania.HasValue || item.DataRozpoczeciaUzytkowania.Value.Year <= rok || item.DataRozpoczeciaUzytkowania.Value.Month <= (int)mies)
+                   // A vehicle is included when it has no start-of-use date, or when its start
+                   // year is before the selected year, or the same year with its start month not
+                   // after the selected month.
+                   if (!item.DataRozpoczeciaUzytkowania.HasValue || item.DataRozpoczeciaUzytkowania.Value.Year < rok || (item.DataRozpoczeciaUzytkowania.Value.Year == rok && item.DataRozpoczeciaUzytkowania.Value.Month <= (int)mies))
                    {
                         var karty = item.KartyDrogowe.Where(x => x.Samochod == item && x.Miesiac == mies && x.Data.Year == rok).ToList();
 
@@ -657,9 +672,10 @@ namespace Transport.Grids
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
             }
 
             var report = new RozliczenieOplataReport();
@@ -673,7 +689,7 @@ namespace Transport.Grids
 
         private void barLargeButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var f = new SamochudSelectForm();
+            using var f = new SamochudSelectForm();
             // The dialog must return OK, and the vehicle or the equipment matching the chosen card
             // kind must be set. Otherwise nothing is printed.
             if (f.ShowDialog() != DialogResult.OK || (f.Samochod == null && f.RodzajKarty == RodzajKarty.Samochud) ||
@@ -704,7 +720,7 @@ namespace Transport.Grids
                     {
                         Data = item.Data,
                         HDS = (item.Pozycje.Sum(x => x.IloscPostojow)),
-                        Kierowca = item.Pracownik.ToString(),
+                        Kierowca = item.Pracownik?.ToString(),
                         Kilometry = poz.Przebieg,
                         NumerKonta = poz.Konto != null ? poz.Konto.ToString() : "Brak konta",
                         Obroty = 0,
@@ -722,8 +738,10 @@ namespace Transport.Grids
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                    return;
                 }
 
                 var report = new RozliczenieReport();
@@ -761,8 +779,10 @@ namespace Transport.Grids
                     }));
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                    return;
                 }
 
                 var report = new RozliczenieReport();
@@ -802,7 +822,7 @@ namespace Transport.Grids
         /// </summary>
         private void barButtonItem5_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var form = new AutoSelectForm();
+            using var form = new AutoSelectForm();
             if (form.ShowDialog() != DialogResult.OK || form.Samochod == null) return;
             var mies = form.Miesiac;
             var rok = form.Rok.Year;
@@ -819,7 +839,7 @@ namespace Transport.Grids
                     (item, poz) => new Transport.Class.RozliczeniePrzebiegu()
                     {
                         Data = form.DataWydruku,
-                        Cel = poz.Konto.NumerKonta,
+                        Cel = poz.Konto != null ? poz.Konto.NumerKonta : "Brak konta",
                         OpisTrasy = poz.OpisPrzejazdu,
                         StanPocz = kartyAuta.Min(x => x.StanLicznikaWyjazd),
                         StanKonc = kartyAuta.Max(x => x.StanLicznikaPowrot),
@@ -831,8 +851,10 @@ namespace Transport.Grids
                         DataMiesicac = new DateTime(rok, (int)mies, 1)
                     }));
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
             }
 
             var report = new Transport.Wydruki.RozliczeniePrzebiegu();
@@ -847,7 +869,7 @@ namespace Transport.Grids
         /// </summary>
         private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var form = new AutoOkresSelectForm();
+            using var form = new AutoOkresSelectForm();
             if (form.ShowDialog() != DialogResult.OK || form.Samochod == null) return;
             var sam = form.Samochod;
             var karty = KartaDrogowa.LoadAll(this._session, form.DataOd, form.DataDo);
@@ -861,7 +883,7 @@ namespace Transport.Grids
                     Data = form.DataWydruku,
                     DataOd = form.DataOd,
                     DataDo = form.DataDo,
-                    Cel = poz.Konto.NumerKonta,
+                    Cel = poz.Konto != null ? poz.Konto.NumerKonta : "Brak konta",
                     StanPocz = kartyAuta.Min(x => x.StanLicznikaWyjazd),
                     StanKonc = kartyAuta.Max(x => x.StanLicznikaPowrot),
                     OpisTrasy = poz.OpisPrzejazdu,
@@ -872,8 +894,10 @@ namespace Transport.Grids
                     Kilometry = poz.Przebieg
                 }));
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
             }
 
             var report = new RozliczeniePrzebieguOkres();
@@ -889,7 +913,7 @@ namespace Transport.Grids
         /// </summary>
         private void barButtonItem7_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var form = new AutoSelectForm();
+            using var form = new AutoSelectForm();
             if (form.ShowDialog() != DialogResult.OK || form.Samochod == null) return;
             var mies = form.Miesiac;
             var rok = form.Rok.Year;
@@ -915,7 +939,7 @@ namespace Transport.Grids
                         var rozliczenie = new Transport.Class.RozliczeniePrzebiegu()
                         {
                             Data = form.DataWydruku,
-                            Cel = item.Konto.NumerKonta,
+                            Cel = item.Konto != null ? item.Konto.NumerKonta : "Brak konta",
                             OpisTrasy = item.OpisPrzejazdu,
                             StanPocz = karty.Min(x => x.StanLicznikaWyjazd),
                             StanKonc = karty.Max(x => x.StanLicznikaPowrot),
@@ -928,14 +952,16 @@ namespace Transport.Grids
                             Kilometry = item.Przebieg,
                             DataMiesicac = new DateTime(rok, (int)mies, 1),
                             DataKarty = kop.Data,
-                            Pracownik = kop.Pracownik.ToString()
+                            Pracownik = kop.Pracownik?.ToString()
                         };
                         rozliczenia.Add(rozliczenie);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
             }
 
             var report = new RozliczeniePrzebieguNew();
@@ -1039,14 +1065,19 @@ namespace Transport.Grids
         private DevExpress.XtraBars.BarButtonItem barButtonItem7;
 
         /// <summary>
-        /// Designer disposal of components. The public Dispose above releases the session and
-        /// thread.
+        /// Designer disposal of components. The hosting form's path also waits for the thread and
+        /// releases the session, as the public Dispose above does.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                LoadThread?.Join();
+                _session?.Dispose();
             }
             base.Dispose(disposing);
         }

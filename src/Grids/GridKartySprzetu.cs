@@ -182,11 +182,14 @@ namespace Transport.Grids
 
             // Row count shown in group footers. Tag 1 marks it so that
             // gridView_CustomSummaryExists can find it.
-            var sum = gridView.GroupSummary.Add();
-            sum.FieldName = "Id";
-            sum.SummaryType = DevExpress.Data.SummaryItemType.Count;
-            sum.Tag = 1;
-            sum.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            if (gridView.GroupSummary.Count == 0)
+            {
+                var sum = gridView.GroupSummary.Add();
+                sum.FieldName = "Id";
+                sum.SummaryType = DevExpress.Data.SummaryItemType.Count;
+                sum.Tag = 1;
+                sum.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            }
 
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView.Columns)
             {
@@ -201,7 +204,8 @@ namespace Transport.Grids
         private void FillFilter(IList<SprzetDto> list)
         {
           
-            statusComboBox.Properties.Items.AddRange(Enums.GetEnumCollectionOfString<Miesiac>());
+            if (statusComboBox.Properties.Items.Count == 0)
+                statusComboBox.Properties.Items.AddRange(Enums.GetEnumCollectionOfString<Miesiac>());
 
             // Index equals the month number because entry 0 is the all-months item, so a missing
             // or all-months choice becomes the current month.
@@ -341,8 +345,8 @@ namespace Transport.Grids
 
             link.CreateMarginalHeaderArea += Link_CreateMarginalHeaderArea1;
 
-            link.CreateDocument();
             link.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4;
+            link.CreateDocument();
             link.ShowPreview();
         }
 
@@ -362,7 +366,15 @@ namespace Transport.Grids
         {
             var path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
                 "Export.xlsx");
-            gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            try
+            {
+                gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
+            }
             Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
         }
 
@@ -437,7 +449,7 @@ namespace Transport.Grids
         {
             GridView view = sender as GridView;
             int tag = Convert.ToInt32((e.Item as DevExpress.XtraGrid.GridSummaryItem)?.Tag);
-            DevExpress.XtraGrid.Columns.GridColumn column = view?.GroupedColumns[e.GroupLevel];
+            DevExpress.XtraGrid.Columns.GridColumn column = e.GroupLevel < 0 ? null : view?.GroupedColumns[e.GroupLevel];
 
             if (column == null)
                 return;
@@ -455,12 +467,15 @@ namespace Transport.Grids
         /// </summary>
         public void Dispose()
         {
-            LoadThread.Join();
+            // Already disposed with its hosting form: its session is closed too.
+            if (IsDisposed) return;
+            LoadThread?.Join();
             _gridSource.Clear();
             _ustawienia = null;
             _session.Clear();
             _session.Close();
             _session.Dispose();
+            base.Dispose();
             GC.Collect();
         }
 
@@ -528,11 +543,9 @@ namespace Transport.Grids
                  TimeSpan ts = TimeSpan.FromMinutes(item.PozycjaKartaSprzetu.Where(x=>x.KartaSprzetu.Miesiac==mies && x.KartaSprzetu.Data.Year==rok && x.Konto==item && x.KartaSprzetu.Sprzet==itemAuto).Sum(x=>GetMinute(x.CzasPracy)));
                  
                   
-                  // Adds the summed minutes to a fixed base date so the report can print the total
-                  // as a time of day. For example 465 minutes shows as 07:45. A total of 24 hours
-                  // or more rolls into the next day, so only the time part carries the hours below
-                  // 24.
-                  re.Wartosc = new DateTime(2013,1,1,0,0,0).Add(ts);
+                  // Prints the summed minutes as whole hours and minutes. For example 465 minutes
+                  // shows as 07:45 and 1530 minutes as 25:30.
+                  re.Wartosc = $"{(int)ts.TotalHours:00}:{ts.Minutes:00}";
                   re.MiesiacRok = new DateTime(rok, (int)mies, 1);
 
                   print.Add(re);
@@ -574,7 +587,7 @@ namespace Transport.Grids
         /// </summary>
         private void barLargeButtonItem2_ItemClick_1(object sender, ItemClickEventArgs e)
         {
-            var formS=new SamochudSelectForm();
+            using var formS=new SamochudSelectForm();
 
             if (formS.ShowDialog()!=DialogResult.OK || ((formS.Samochod==null) && (formS.RodzajKarty==RodzajKarty.Samochod )) || ((formS.Sprzet==null) && (formS.RodzajKarty==RodzajKarty.Sprzet) ))
                 return;
@@ -597,7 +610,7 @@ namespace Transport.Grids
                         {
                             Data = item.Data,
                             HDS = item.Pozycje.Sum(x => x.IloscPostojow),
-                            Kierowca = item.Pracownik.ToString(),
+                            Kierowca = item.Pracownik?.ToString(),
                             Kilometry = poz.Przebieg,
                             NumerKonta = poz.Konto != null ? poz.Konto.ToString() : "Brak konta",
                             Obroty = 0,
@@ -615,8 +628,10 @@ namespace Transport.Grids
                         rozliczenia.Add(rozliczenie);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                    return;
                 }
 
                 var report = new RozliczenieReport();
@@ -650,8 +665,10 @@ namespace Transport.Grids
                             PrzepalOszczednosc = 0d
                         }));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                    return;
                 }
 
                 var report = new RozliczenieReport();
@@ -675,6 +692,11 @@ namespace Transport.Grids
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                LoadThread?.Join();
+                _session?.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -4,8 +4,7 @@ namespace Transport.Wydruki
 
     /// <summary>
     /// Working hours of each piece of equipment on each account for one month. Rows are
-    /// Transport.Class.RozliczenieSprzetu set as DataSource; only the time part of Wartosc is
-    /// printed.
+    /// Transport.Class.RozliczenieSprzetu set as DataSource; Wartosc is printed as hours:minutes.
     /// </summary>
     public class RozliczenieKilometrowSprzetReport : XtraReport
     {
@@ -76,7 +75,7 @@ namespace Transport.Wydruki
             // 
             // wartosc
             // 
-            wartosc.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "Wartosc", "{0:HH:mm}") });
+            wartosc.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "Wartosc", "") });
             wartosc.LocationFloat = new DevExpress.Utils.PointFloat(410F, 0F);
             wartosc.Name = "wartosc";
             wartosc.SizeF = new System.Drawing.SizeF(100F, 23F);

@@ -40,6 +40,14 @@ namespace Transport.Tests
         public void RozliczeniePaliwa_NaSamochodNiezablokowany_OplataZeStawkiRoku()
         {
             Dane();
+            // Cars first used after March 2025 (April, and January of the next year) are left out.
+            using (var s = DataConnector.Instance.OpenSession())
+                foreach (var (nr, od) in new[] { ("KR 4", new DateTime(2025, 4, 10)), ("KR 5", new DateTime(2026, 1, 10)) })
+                {
+                    var auto = ModelBase.SGetById<Samochod>(TestDb.Samochod(nr), s);
+                    auto.DataRozpoczeciaUzytkowania = od;
+                    auto.Save(s);
+                }
             var wiersze = Drukuj("barLargeButtonItem2");
             Assert.Equal(new[] { "KR 1", "KR 2" }, wiersze.Select(x => x[0]).OrderBy(x => x));
             // Cards: 10000 + 20 km (fuel 50 + 80 - 60 = 70, norm (6 + 2 + 3) x 1.1 = 12.1) and
@@ -113,6 +121,43 @@ namespace Transport.Tests
                 Wiersz("2025-03-20", "Jan Kowalski", "2025-03-20", "501-01", "Kraków - Tarnów", N(10020), N(10120), N(100))
             }, wiersze.Select(x => Wiersz(x.Take(8).ToArray())));
             Assert.Equal(Naglowek(10000, 10120, M(Marzec)), Wiersz(wiersze[0].Skip(8).ToArray()));
+        }
+
+        /// <summary>A March card of KR 1 with no driver and a position with no account prints as "Brak konta".</summary>
+        [Theory]
+        [InlineData("barLargeButtonItem3")]
+        [InlineData("barButtonItem5")]
+        [InlineData("barButtonItem6")]
+        [InlineData("barButtonItem7")]
+        public void PozycjaBezKontaKartaBezKierowcy_WierszBrakKonta(string przycisk)
+        {
+            var a = Dane();
+            using (var s = DataConnector.Instance.OpenSession())
+            {
+                var karta = new KartaDrogowa { Samochod = ModelBase.SGetById<Samochod>(a, s), Data = new DateTime(2025, 3, 25), Miesiac = Miesiac.Marzec, StanLicznikaWyjazd = 10120 };
+                karta.Pozycje.Add(new PozycjaKartaDrogowa { KartaDrogowa = karta, Data = karta.Data, OpisPrzejazdu = "Bez konta", Przebieg = 10 });
+                karta.Save(s);
+            }
+            var wiersze = Drukuj(przycisk, () =>
+            {
+                if (przycisk == "barLargeButtonItem3")
+                    Ui.OnDialog<SamochudSelectForm>(f =>
+                    {
+                        Ui.Get<SearchLookUpEdit>(f, "samochod").EditValue = a;
+                        Ui.Get<ComboBoxEdit>(f, "miesiac").SelectedIndex = 3;
+                        Ui.Get<SpinEdit>(f, "rok").Value = 2025;
+                        Ui.Get<SimpleButton>(f, "okButton").PerformClick();
+                    });
+                else if (przycisk == "barButtonItem6")
+                    Ui.OnDialog<AutoOkresSelectForm>(f =>
+                    {
+                        Ui.Get<DateEdit>(f, "dataOd").DateTime = new DateTime(2025, 3, 10);
+                        Ui.Get<DateEdit>(f, "dataDo").DateTime = new DateTime(2025, 3, 31);
+                        Wybierz(f, a);
+                    });
+                else Ui.OnDialog<AutoSelectForm>(f => Wybierz(f, a));
+            });
+            Assert.Contains(wiersze, x => x.Contains("Brak konta"));
         }
 
         [Theory]

@@ -214,11 +214,16 @@ namespace Transport.Tests
             }
         }
 
-        /// <summary>Koparka on 501: 7.45 + 0.30 = 465 + 30 min = 08:15; other months and years are left out.</summary>
+        /// <summary>
+        /// Koparka on 501: 7.45 + 0.30 = 465 + 30 min = 08:15; other months and years are left out. Walec on 502
+        /// with a second card of 23.00: 2.00 + 23.00 = 25:00, past a whole day.
+        /// </summary>
         [Fact]
         public void RozliczenieGodzin_MiesiacFiltra_GodzinyNaKontoISprzet()
         {
-            Dane();
+            var (_, walec) = Dane();
+            using (var s = DataConnector.Instance.OpenSession())
+                Karta(s, ModelBase.SGetById<Sprzet>(walec, s), null, Teraz, ("502", 23.00));
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
@@ -228,7 +233,7 @@ namespace Transport.Tests
                 Ui.Pump();
 
                 var m = Teraz.ToString("MM-yyyy");
-                Assert.Equal(new[] { "501|Koparka|08:15|" + m, "501|Walec|01:15|" + m, "502|Walec|02:00|" + m },
+                Assert.Equal(new[] { "501|Koparka|08:15|" + m, "501|Walec|01:15|" + m, "502|Walec|25:00|" + m },
                     wiersze.Select(x => string.Join("|", x)).OrderBy(x => x, StringComparer.Ordinal));
             }
         }
@@ -307,6 +312,44 @@ namespace Transport.Tests
 
                 Assert.Equal(oczekiwane.Select(x => x.Replace("8.15", 8.15.ToString())).OrderBy(x => x, StringComparer.Ordinal),
                     wiersze.Select(x => string.Join("|", x[1], x[2], x[3], x[4])).OrderBy(x => x, StringComparer.Ordinal));
+            }
+        }
+
+        /// <summary>
+        /// A road card without a driver prints its rows with the driver left empty; an equipment card without an
+        /// employee is reported as an error, not printed as an empty settlement.
+        /// </summary>
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void RozliczenieKart_KartaBezPracownika(int rodzaj)
+        {
+            var (koparka, _) = Dane();
+            var auto = TestDb.Samochod();
+            using (var s = DataConnector.Instance.OpenSession())
+            {
+                var karta = new KartaDrogowa { Samochod = ModelBase.SGetById<Samochod>(auto, s), Data = Teraz, Miesiac = (Miesiac)Teraz.Month };
+                karta.Pozycje.Add(new PozycjaKartaDrogowa { KartaDrogowa = karta, Data = Teraz, Konto = Konto(s, "501"), Przebieg = 12 });
+                karta.Save(s);
+                Karta(s, ModelBase.SGetById<Sprzet>(koparka, s), null, Teraz, ("502", 1.00));
+            }
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
+                List<string[]> wiersze = null;
+                Ui.OnDialog<SamochudSelectForm>(f =>
+                {
+                    Ui.Get<ComboBoxEdit>(f, "rodzajKarty").SelectedIndex = rodzaj;
+                    Ui.Get<SearchLookUpEdit>(f, rodzaj == 1 ? "sprzet" : "samochod").EditValue = rodzaj == 1 ? koparka : auto;
+                    Ui.Get<SimpleButton>(f, "okButton").PerformClick();
+                });
+                if (rodzaj == 0) Ui.OnPreview((t, w) => wiersze = w);
+                else Ui.OnMessageBox(DialogResult.OK);
+                Ui.Click(grid, "barLargeButtonItem2");
+                Ui.Pump();
+
+                if (rodzaj == 0) Assert.Equal("501|12||12", string.Join("|", wiersze.Single().Skip(1).Take(4)));
+                else Assert.Contains("Błąd", Ui.LastMessage);
             }
         }
 
