@@ -35,7 +35,7 @@ namespace Transport.Forms
 
         /// <summary>
         /// Puts the grid in the window; the grid it replaces is disposed through its
-        /// IDisposable.Dispose (its session), then as a control.
+        /// IDisposable.Dispose (its session, then the control).
         /// </summary>
         public void PokazGrid(Control grid)
         {
@@ -48,7 +48,6 @@ namespace Transport.Forms
                 return;
             Controls.Remove(poprzedni);
             ((IDisposable)poprzedni).Dispose();
-            poprzedni.Dispose();
         }
 
         private void kartyDrogowe_ItemClick(object sender, ItemClickEventArgs e) => PokazGrid(new GridKartyDrogowe());

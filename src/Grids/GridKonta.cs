@@ -76,8 +76,8 @@ namespace Transport.Grids
                 // The load runs off the UI thread here, so the grid is touched only inside the
                 // BeginInvoke callback below.
                 var list = Model.Entities.Konto.LoadAll(_session);
-                // Each call queues one more callback, and each callback adds another group summary
-                // item, so repeated reloads stack summaries.
+                // Each call queues one more callback; only the first one adds the group summary
+                // item, so repeated reloads keep a single one.
                 this.BeginInvoke(new EventHandler((_, _) =>
                 {
                     grid.DataSource = list;
@@ -109,13 +109,16 @@ namespace Transport.Grids
 
                     // A group row shows its row count as a count of the Id field, for example "(
                     // Ilość wierszy = 12 )" for a group of 12 accounts.
-                    GridGroupSummaryItem item = gridView.GroupSummary.Add();
-                    item.FieldName = "Id"; //field to summarize
-                    item.SummaryType = DevExpress.Data.SummaryItemType.Count; //summary type
-                    // Tag 1 marks this summary so gridView_CustomSummaryExists can hide it when
-                    // grouping is by Id itself.
-                    item.Tag = 1; //identifier
-                    item.DisplayFormat = "  ( Ilość wierszy = {0} )";
+                    if (gridView.GroupSummary.Count == 0)
+                    {
+                        GridGroupSummaryItem item = gridView.GroupSummary.Add();
+                        item.FieldName = "Id"; //field to summarize
+                        item.SummaryType = DevExpress.Data.SummaryItemType.Count; //summary type
+                        // Tag 1 marks this summary so gridView_CustomSummaryExists can hide it when
+                        // grouping is by Id itself.
+                        item.Tag = 1; //identifier
+                        item.DisplayFormat = "  ( Ilość wierszy = {0} )";
+                    }
                     foreach (GridColumn column in gridView.Columns)
                     {
                         column.OptionsFilter.AutoFilterCondition = AutoFilterCondition.Contains;
@@ -196,10 +199,9 @@ namespace Transport.Grids
                 };
 
             printableComponentLink1.CreateMarginalHeaderArea += Link_CreateMarginalHeaderArea1;
-            printableComponentLink1.CreateDocument();
-            // The paper size is set after CreateDocument, so the document is built before the A4
-            // setting is applied.
+            // The paper size is set before CreateDocument, so the document is built on A4.
             printableComponentLink1.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4;
+            printableComponentLink1.CreateDocument();
             printableComponentLink1.ShowPreview();
         }
 
@@ -217,7 +219,15 @@ namespace Transport.Grids
             // Every export writes to the same file on the desktop, overwriting the previous
             // export.
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Export.xlsx");
-            gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            try
+            {
+                gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
+            }
             // UseShellExecute is needed on .NET 8 to open the file with its associated program;
             // without it Process.Start tries to run the xlsx as an executable.
             Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
@@ -282,8 +292,9 @@ namespace Transport.Grids
             // A summary whose Tag is null converts to 0, so only items tagged 1 are hidden.
             int identifier =
                 Convert.ToInt32((e.Item as GridSummaryItem)?.Tag); //numeric identifier of the summary
-            // GroupedColumns is indexed by the group level being summarised.
-            GridColumn column = view?.GroupedColumns[e.GroupLevel];
+            // GroupedColumns is indexed by the group level being summarised; a total summary has
+            // level -1 and no column.
+            GridColumn column = e.GroupLevel < 0 ? null : view?.GroupedColumns[e.GroupLevel];
             if (column == null) return;
 
             if (column.FieldName == "Id" && identifier == 1) //If the identifier is 1...
@@ -292,9 +303,10 @@ namespace Transport.Grids
 
         public void Dispose()
         {
-            // The session is disposed only through this method; the finalizer and the base
-            // Dispose(bool) do not close it.
+            // The session is closed here and in Dispose(bool), the path that the hosting form takes;
+            // the finalizer does not touch it. Then the control itself is disposed.
             _session?.Dispose();
+            base.Dispose();
             GC.SuppressFinalize(this);
         }
 
@@ -306,6 +318,8 @@ namespace Transport.Grids
             {
                 components.Dispose();
             }
+            if (disposing)
+                _session?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -95,13 +95,16 @@ public class GridOplata : CustomView, IGrid, IDisposable
             gridView.OptionsView.GroupFooterShowMode = GroupFooterShowMode.VisibleIfExpanded;
         }
 
-        GridGroupSummaryItem summaryItem = gridView.GroupSummary.Add();
-        summaryItem.FieldName = "Id";
-        summaryItem.SummaryType = SummaryItemType.Count;
-        // Tag 1 marks this row-count summary so gridView_CustomSummaryExists can recognise it
-        // among other group summaries.
-        summaryItem.Tag = 1;
-        summaryItem.DisplayFormat = "  ( Ilość wierszy = {0} )";
+        if (gridView.GroupSummary.Count == 0)
+        {
+            GridGroupSummaryItem summaryItem = gridView.GroupSummary.Add();
+            summaryItem.FieldName = "Id";
+            summaryItem.SummaryType = SummaryItemType.Count;
+            // Tag 1 marks this row-count summary so gridView_CustomSummaryExists can recognise it
+            // among other group summaries.
+            summaryItem.Tag = 1;
+            summaryItem.DisplayFormat = "  ( Ilość wierszy = {0} )";
+        }
 
         // The auto-filter row matches on any substring rather than the default for each column
         // type.
@@ -165,8 +168,8 @@ public class GridOplata : CustomView, IGrid, IDisposable
         link.Component = grid;      // Ustawienie komponentu (tutaj tabela)
         link.Landscape = true;      // Ustawienie orientacji poziokmej
         link.CreateMarginalHeaderArea += link_CreateMarginalHeaderArea1;
-        link.CreateDocument();
         link.PaperKind = DXPaperKind.A4;
+        link.CreateDocument();
         link.ShowPreview();         // Wyświetlenie podglądu 
     }
     private void link_CreateMarginalHeaderArea1(object sender, CreateAreaEventArgs e)
@@ -181,7 +184,15 @@ public class GridOplata : CustomView, IGrid, IDisposable
     {
         // The file name is fixed, so every export goes to the same Export.xlsx on the desktop.
         string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Export.xlsx");
-        gridView.ExportToXlsx(filePath,new XlsxExportOptions(TextExportMode.Text));
+        try
+        {
+            gridView.ExportToXlsx(filePath,new XlsxExportOptions(TextExportMode.Text));
+        }
+        catch (Exception exception)
+        {
+            XtraMessageBox.Show("Błąd szczegóły: " + exception.Message + " ");
+            return;
+        }
         // On .NET 8, UseShellExecute must be true for a document path to open in its associated
         // application.
         System.Diagnostics.Process.Start(new ProcessStartInfo { FileName = filePath, UseShellExecute = true });
@@ -240,9 +251,9 @@ public class GridOplata : CustomView, IGrid, IDisposable
     {
         var view = sender as GridView;
         var tag = Convert.ToInt32((e.Item as GridSummaryItem)?.Tag);
-        // GroupedColumns is indexed by group level. A view without grouping or a null sender
-        // leaves column null and the summary untouched.
-        GridColumn column = view?.GroupedColumns[e.GroupLevel];
+        // GroupedColumns is indexed by group level. A total summary (level -1), a view without
+        // grouping or a null sender leaves column null and the summary untouched.
+        GridColumn column = e.GroupLevel < 0 ? null : view?.GroupedColumns[e.GroupLevel];
         if (column == null) return;
         // A count per group would show at a level grouped by Id itself, so it is suppressed there.
         // Count summaries on other grouped columns still show.
@@ -261,6 +272,7 @@ public class GridOplata : CustomView, IGrid, IDisposable
     {
         // The session opened in the constructor belongs to this control and is closed here.
         _session?.Dispose();
+        base.Dispose();
         GC.SuppressFinalize(this);
     }
 
@@ -280,6 +292,8 @@ public class GridOplata : CustomView, IGrid, IDisposable
         {
             components.Dispose();
         }
+        if (disposing)
+            _session?.Dispose();
 
         base.Dispose(disposing);
     }

@@ -112,11 +112,14 @@ namespace Transport.Grids
                 gridView.OptionsView.ShowFooter = true;
                 gridView.OptionsView.GroupFooterShowMode = GroupFooterShowMode.VisibleIfExpanded;
             }
-            var xx = gridView.GroupSummary.Add();
-            xx.FieldName = "Id";
-            xx.SummaryType = SummaryItemType.Count;
-            xx.Tag = 1;
-            xx.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            if (gridView.GroupSummary.Count == 0)
+            {
+                var xx = gridView.GroupSummary.Add();
+                xx.FieldName = "Id";
+                xx.SummaryType = SummaryItemType.Count;
+                xx.Tag = 1;
+                xx.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            }
 
             foreach (GridColumn item in gridView.Columns)
             {
@@ -197,8 +200,8 @@ namespace Transport.Grids
             printableComponentLink1.Component = grid;
             printableComponentLink1.Landscape = true;
             printableComponentLink1.CreateMarginalHeaderArea += Link_CreateMarginalHeaderArea1;
-            printableComponentLink1.CreateDocument();
             printableComponentLink1.PaperKind = DXPaperKind.A4;
+            printableComponentLink1.CreateDocument();
             printableComponentLink1.ShowPreview();
         }
 
@@ -213,7 +216,15 @@ namespace Transport.Grids
         private void ExcelItemClick(object sender, ItemClickEventArgs e)
         {
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Export.xlsx");
-            gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            try
+            {
+                gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show($"Błąd szczegóły: {ex.Message} ");
+                return;
+            }
             Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
         }
 
@@ -270,22 +281,21 @@ namespace Transport.Grids
         {
             GridView view = sender as GridView;
             int tag = Convert.ToInt32((e.Item as GridSummaryItem)?.Tag);
-            using (var groupcol = view?.GroupedColumns[e.GroupLevel])
-            {
-                if (groupcol == null)
-                    return;
-                if (groupcol.FieldName == "Id" && tag == 1)
-                    e.Exists = false;
-                else
-                    e.Exists = true;
-
-            }
+            // A total summary has group level -1 and no grouped column.
+            var groupcol = e.GroupLevel < 0 ? null : view?.GroupedColumns[e.GroupLevel];
+            if (groupcol == null)
+                return;
+            if (groupcol.FieldName == "Id" && tag == 1)
+                e.Exists = false;
+            else
+                e.Exists = true;
         }
         #endregion
         #region Dispose and designer
         public void Dispose()
         {
             _session?.Dispose();
+            base.Dispose();
             GC.SuppressFinalize(this);
         }
         ~GridPracownicy() => Dispose(false);
@@ -296,6 +306,8 @@ namespace Transport.Grids
             {
                 components.Dispose();
             }
+            if (disposing)
+                _session?.Dispose();
 
             base.Dispose(disposing);
         }

@@ -35,6 +35,8 @@ namespace Transport.Grids
             {
                 components.Dispose();
             }
+            if (disposing)
+                _session?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -92,14 +92,17 @@ namespace Transport.Grids
                 gridView.OptionsView.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleIfExpanded;
             }
 
-            // A new count item is added on every fill, including each reload after add or delete.
-            var item = gridView.GroupSummary.Add();
-            item.FieldName = "Id";
-            item.SummaryType = SummaryItemType.Count;
-            // Tag 1 marks this item so gridView_CustomSummaryExists can hide it when grouping by
-            // Id.
-            item.Tag = 1;
-            item.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            // The count item is added on the first fill; reloads after add or delete keep it.
+            if (gridView.GroupSummary.Count == 0)
+            {
+                var item = gridView.GroupSummary.Add();
+                item.FieldName = "Id";
+                item.SummaryType = SummaryItemType.Count;
+                // Tag 1 marks this item so gridView_CustomSummaryExists can hide it when grouping by
+                // Id.
+                item.Tag = 1;
+                item.DisplayFormat = "  ( Ilość wierszy = {0} )";
+            }
 
             foreach (GridColumn column in gridView.Columns)
             {
@@ -174,10 +177,9 @@ namespace Transport.Grids
 
             printableComponentLink1.Landscape = true;
             printableComponentLink1.CreateMarginalHeaderArea += new CreateAreaEventHandler(Link_CreateMarginalHeaderArea1);
-            // The document is built before the paper size is set, so the A4 setting follows the
-            // build.
-            printableComponentLink1.CreateDocument();
+            // The paper size is set before CreateDocument, so the document is built on A4.
             printableComponentLink1.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4;
+            printableComponentLink1.CreateDocument();
             printableComponentLink1.ShowPreview();
         }
 
@@ -193,7 +195,15 @@ namespace Transport.Grids
         {
             // Always writes to the same desktop file name, replacing any earlier export.
             String path = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Export.xlsx");
-            gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            try
+            {
+                gridView.ExportToXlsx(path, new XlsxExportOptions(TextExportMode.Text));
+            }
+            catch (System.Exception ex)
+            {
+                XtraMessageBox.Show("Błąd szczegóły: " + ex.Message + " ");
+                return;
+            }
             System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true });
         }
 
@@ -252,8 +262,9 @@ namespace Transport.Grids
         {
             GridView view = sender as GridView;
             int tag = Convert.ToInt32((e.Item as DevExpress.XtraGrid.GridSummaryItem)?.Tag);
-            // e.GroupLevel indexes the grouped columns, so level 0 is the outermost grouping.
-            GridColumn column = view?.GroupedColumns[e.GroupLevel];
+            // e.GroupLevel indexes the grouped columns, so level 0 is the outermost grouping; a
+            // total summary has level -1 and no column.
+            GridColumn column = e.GroupLevel < 0 ? null : view?.GroupedColumns[e.GroupLevel];
 
             if (column == null)
                 return;
@@ -265,11 +276,13 @@ namespace Transport.Grids
 
         #endregion
         /// <summary>
-        /// Disposes only the session; the designer Dispose(bool) releases the components.
+        /// Disposes the session, then the control itself; the designer Dispose(bool) releases the
+        /// components and, on the hosting form's path, the session too.
         /// </summary>
         public void Dispose()
         {
             _session?.Dispose();
+            base.Dispose();
             GC.SuppressFinalize(this);
         }
 

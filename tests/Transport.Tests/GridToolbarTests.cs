@@ -6,9 +6,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Control = System.Windows.Forms.Control;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using NHibernate;
+using Transport.Grids;
 using Transport.Class;
 using Transport.Model.Class;
 using Transport.Model.Entities;
@@ -63,7 +66,66 @@ namespace Transport.Tests
                 var wiersze = Wiersze(plik);
                 Assert.Equal(Widoczne(Ui.Get<GridView>(grid, "gridView")).Select(c => string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption), wiersze[0]);
                 Assert.Contains(tekst, wiersze.Skip(1).Single());
+
+                // The earlier export still open elsewhere: the grid says so and carries on.
+                using (new FileStream(plik, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Ui.OnMessageBox(DialogResult.OK);
+                    Ui.Click(grid, "excel");
+                    Ui.Pump();
+                }
+                Assert.Contains("Błąd", Ui.LastMessage);
             }
+        }
+
+        /// <summary>A reload (after a delete) keeps one row-count group summary and, in the card grids, one list of months.</summary>
+        [Theory]
+        [MemberData(nameof(Gridy))]
+        public void Usun_PrzeladowanieNiePowielaSumIMiesiecy(string caption)
+        {
+            JedenWiersz(caption);
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<Control>(main, caption);
+                var view = Ui.Get<GridView>(grid, "gridView");
+                view.FocusedRowHandle = 0;
+                Ui.Click(grid, "DeleteButton");
+                Ui.WaitLoaded(grid);
+
+                Assert.Equal(0, view.RowCount);
+                Assert.Single(view.GroupSummary);
+                if (caption.StartsWith("Karty"))
+                    Assert.Equal(13, Ui.Get<ComboBoxEdit>(grid, "statusComboBox").Properties.Items.Count);
+            }
+        }
+
+        /// <summary>The grid that another replaces is disposed with its session; closing the main window closes the shown grid's session.</summary>
+        [Theory]
+        [MemberData(nameof(Gridy))]
+        public void Zamkniecie_ZwalniaSiatkeISesje(string caption)
+        {
+            JedenWiersz(caption);
+            Control nastepna;
+            using (var main = Ui.Start())
+            {
+                var grid = Ui.OpenGrid<Control>(main, caption);
+                nastepna = Ui.OpenGrid<Control>(main, caption);
+                Assert.True(grid.IsDisposed);
+                Assert.False(Ui.Get<ISession>(grid, "_session").IsOpen);
+            }
+            Assert.False(Ui.Get<ISession>(nastepna, "_session").IsOpen);
+        }
+
+        /// <summary>A card grid disposed before it ever loaded (no load thread yet) still closes its session.</summary>
+        [Theory]
+        [InlineData(typeof(GridKartyDrogowe))]
+        [InlineData(typeof(GridKartySprzetu))]
+        public void NiezaladowanaSiatka_DisposeZamykaSesje(Type typ)
+        {
+            TestDb.Reset();
+            var grid = (Control)Activator.CreateInstance(typ);
+            ((IDisposable)grid).Dispose();
+            Assert.False(Ui.Get<ISession>(grid, "_session").IsOpen);
         }
 
         [Theory]
