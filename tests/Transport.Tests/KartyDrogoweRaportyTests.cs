@@ -61,13 +61,7 @@ namespace Transport.Tests
         public void RozliczenieKart_Samochodu_WierszNaPozycjePodSamochodemIMiesiacem()
         {
             var a = Dane();
-            var wiersze = Drukuj("barLargeButtonItem3", () => Ui.OnDialog<SamochudSelectForm>(f =>
-            {
-                Ui.Get<SearchLookUpEdit>(f, "samochod").EditValue = a;
-                Ui.Get<ComboBoxEdit>(f, "miesiac").SelectedIndex = 3;
-                Ui.Get<SpinEdit>(f, "rok").Value = 2025;
-                Ui.Get<SimpleButton>(f, "okButton").PerformClick();
-            }));
+            var wiersze = Drukuj("barLargeButtonItem3", () => Ui.OnDialog<SamochudSelectForm>(f => Wybierz(f, a)));
             // Data, Nr konta, Kilometry, Kierowca, Przebieg, HDS, Stan paliwa, Pobrano, norm, actual, P / O.
             string d5 = new DateTime(2025, 3, 5).ToString("d"), d20 = new DateTime(2025, 3, 20).ToString("d");
             Assert.Equal(new[]
@@ -98,12 +92,7 @@ namespace Transport.Tests
         public void RozliczeniePrzebieguWOkresie_KartyZOkresu()
         {
             var a = Dane();
-            var wiersze = Drukuj("barButtonItem6", () => Ui.OnDialog<AutoOkresSelectForm>(f =>
-            {
-                Ui.Get<DateEdit>(f, "dataOd").DateTime = new DateTime(2025, 3, 10);
-                Ui.Get<DateEdit>(f, "dataDo").DateTime = new DateTime(2025, 3, 31);
-                Wybierz(f, a);
-            }));
+            var wiersze = Drukuj("barButtonItem6", () => Ui.OnDialog<AutoOkresSelectForm>(f => Wybierz(f, a)));
             Assert.Equal(Wiersz("2025-03-20", "501-01", "Kraków - Tarnów", N(100), Naglowek(10020, 10120, "Od: 2025-03-10", "Do: 2025-03-31")),
                 Wiersz(wiersze.Single()));
         }
@@ -140,21 +129,8 @@ namespace Transport.Tests
             }
             var wiersze = Drukuj(przycisk, () =>
             {
-                if (przycisk == "barLargeButtonItem3")
-                    Ui.OnDialog<SamochudSelectForm>(f =>
-                    {
-                        Ui.Get<SearchLookUpEdit>(f, "samochod").EditValue = a;
-                        Ui.Get<ComboBoxEdit>(f, "miesiac").SelectedIndex = 3;
-                        Ui.Get<SpinEdit>(f, "rok").Value = 2025;
-                        Ui.Get<SimpleButton>(f, "okButton").PerformClick();
-                    });
-                else if (przycisk == "barButtonItem6")
-                    Ui.OnDialog<AutoOkresSelectForm>(f =>
-                    {
-                        Ui.Get<DateEdit>(f, "dataOd").DateTime = new DateTime(2025, 3, 10);
-                        Ui.Get<DateEdit>(f, "dataDo").DateTime = new DateTime(2025, 3, 31);
-                        Wybierz(f, a);
-                    });
+                if (przycisk == "barLargeButtonItem3") Ui.OnDialog<SamochudSelectForm>(f => Wybierz(f, a));
+                else if (przycisk == "barButtonItem6") Ui.OnDialog<AutoOkresSelectForm>(f => Wybierz(f, a));
                 else Ui.OnDialog<AutoSelectForm>(f => Wybierz(f, a));
             });
             Assert.Contains(wiersze, x => x.Contains("Brak konta"));
@@ -218,17 +194,30 @@ namespace Transport.Tests
             return wiersze;
         }
 
-        /// <summary>Answers a car dialog: the car, March 2025 (when it asks for a month), print date 2025-04-01.</summary>
+        /// <summary>
+        /// Answers a car dialog: the car, March 2025 (when it asks for a month) or 2025-03-10 to 2025-03-31 (when it
+        /// asks for a period), print date 2025-04-01 (when it asks for one).
+        /// </summary>
         private static void Wybierz(Form f, int samochod)
         {
             Ui.Get<SearchLookUpEdit>(f, "samochod").EditValue = samochod;
-            if (f is AutoSelectForm)
+            if (f is AutoOkresSelectForm)
+            {
+                Ui.Get<DateEdit>(f, "dataOd").DateTime = new DateTime(2025, 3, 10);
+                Ui.Get<DateEdit>(f, "dataDo").DateTime = new DateTime(2025, 3, 31);
+            }
+            else
             {
                 Ui.Get<ComboBoxEdit>(f, "miesiac").SelectedIndex = 3;
                 Ui.Get<SpinEdit>(f, "rok").Value = 2025;
             }
-            Ui.Get<DateEdit>(f, "dataWydruku").DateTime = new DateTime(2025, 4, 1);
-            Ui.Get<SimpleButton>(f, "ok").PerformClick();
+            if (f is SamochudSelectForm)
+                Ui.Get<SimpleButton>(f, "okButton").PerformClick();
+            else
+            {
+                Ui.Get<DateEdit>(f, "dataWydruku").DateTime = new DateTime(2025, 4, 1);
+                Ui.Get<SimpleButton>(f, "ok").PerformClick();
+            }
         }
 
         /// <summary>The header labels of the mileage printouts for KR 1, with the month or the period.</summary>

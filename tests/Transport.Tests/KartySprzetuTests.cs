@@ -300,12 +300,7 @@ namespace Transport.Tests
             {
                 var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
                 List<string[]> wiersze = null;
-                Ui.OnDialog<SamochudSelectForm>(f =>
-                {
-                    Ui.Get<ComboBoxEdit>(f, "rodzajKarty").SelectedIndex = rodzaj;
-                    Ui.Get<SearchLookUpEdit>(f, rodzaj == 1 ? "sprzet" : "samochod").EditValue = rodzaj == 1 ? koparka : auto;
-                    Ui.Get<SimpleButton>(f, "okButton").PerformClick();
-                });
+                Ui.OnDialog<SamochudSelectForm>(f => Wybierz(f, rodzaj, rodzaj == 1 ? koparka : auto));
                 Ui.OnPreview((t, w) => wiersze = w);
                 Ui.Click(grid, "barLargeButtonItem2");
                 Ui.Pump();
@@ -337,12 +332,7 @@ namespace Transport.Tests
             {
                 var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
                 List<string[]> wiersze = null;
-                Ui.OnDialog<SamochudSelectForm>(f =>
-                {
-                    Ui.Get<ComboBoxEdit>(f, "rodzajKarty").SelectedIndex = rodzaj;
-                    Ui.Get<SearchLookUpEdit>(f, rodzaj == 1 ? "sprzet" : "samochod").EditValue = rodzaj == 1 ? koparka : auto;
-                    Ui.Get<SimpleButton>(f, "okButton").PerformClick();
-                });
+                Ui.OnDialog<SamochudSelectForm>(f => Wybierz(f, rodzaj, rodzaj == 1 ? koparka : auto));
                 if (rodzaj == 0) Ui.OnPreview((t, w) => wiersze = w);
                 else Ui.OnMessageBox(DialogResult.OK);
                 Ui.Click(grid, "barLargeButtonItem2");
@@ -404,6 +394,14 @@ namespace Transport.Tests
         }
 
         private static Konto Konto(ISession s, string numer) => ModelBase.LoadAll<Konto>(s).Single(x => x.NumerKonta == numer);
+
+        /// <summary>Answers the settlement dialog: the kind of card (0 car, 1 equipment) and the car's or equipment's id.</summary>
+        private static void Wybierz(SamochudSelectForm f, int rodzaj, int id)
+        {
+            Ui.Get<ComboBoxEdit>(f, "rodzajKarty").SelectedIndex = rodzaj;
+            Ui.Get<SearchLookUpEdit>(f, rodzaj == 1 ? "sprzet" : "samochod").EditValue = id;
+            Ui.Get<SimpleButton>(f, "okButton").PerformClick();
+        }
 
         private static string Wiersz(string sprzet, DateTime data) => sprzet + " " + data.ToString("yyyy-MM-dd");
 
