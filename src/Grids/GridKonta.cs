@@ -303,8 +303,9 @@ namespace Transport.Grids
 
         public void Dispose()
         {
-            // The session is closed here and in Dispose(bool), the path that the hosting form takes;
-            // the finalizer does not touch it. Then the control itself is disposed.
+            // The session is closed here and in Dispose(bool), the path that the hosting form takes,
+            // after a running load has ended; the finalizer does not touch it. Then the control itself is disposed.
+            LoadThread?.Join();
             _session?.Dispose();
             base.Dispose();
             GC.SuppressFinalize(this);
@@ -319,7 +320,10 @@ namespace Transport.Grids
                 components.Dispose();
             }
             if (disposing)
+            {
+                LoadThread?.Join();
                 _session?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

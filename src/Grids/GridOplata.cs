@@ -270,7 +270,8 @@ public class GridOplata : CustomView, IGrid, IDisposable
 
     public void Dispose()
     {
-        // The session opened in the constructor belongs to this control and is closed here.
+        // The session opened in the constructor belongs to this control and is closed here, after a running load has ended.
+        LoadThread?.Join();
         _session?.Dispose();
         base.Dispose();
         GC.SuppressFinalize(this);
@@ -293,7 +294,10 @@ public class GridOplata : CustomView, IGrid, IDisposable
             components.Dispose();
         }
         if (disposing)
+        {
+            LoadThread?.Join();
             _session?.Dispose();
+        }
 
         base.Dispose(disposing);
     }

@@ -294,6 +294,7 @@ namespace Transport.Grids
         #region Dispose and designer
         public void Dispose()
         {
+            LoadThread?.Join();
             _session?.Dispose();
             base.Dispose();
             GC.SuppressFinalize(this);
@@ -307,7 +308,10 @@ namespace Transport.Grids
                 components.Dispose();
             }
             if (disposing)
+            {
+                LoadThread?.Join();
                 _session?.Dispose();
+            }
 
             base.Dispose(disposing);
         }

@@ -36,7 +36,10 @@ namespace Transport.Grids
                 components.Dispose();
             }
             if (disposing)
+            {
+                LoadThread?.Join();
                 _session?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -276,11 +276,12 @@ namespace Transport.Grids
 
         #endregion
         /// <summary>
-        /// Disposes the session, then the control itself; the designer Dispose(bool) releases the
-        /// components and, on the hosting form's path, the session too.
+        /// Waits for a running load, disposes the session, then the control itself; the designer Dispose(bool)
+        /// releases the components and, on the hosting form's path, the session too.
         /// </summary>
         public void Dispose()
         {
+            LoadThread?.Join();
             _session?.Dispose();
             base.Dispose();
             GC.SuppressFinalize(this);

@@ -3,14 +3,17 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Control = System.Windows.Forms.Control;
+using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using NHibernate;
+using NHibernate.Persister.Entity;
 using Transport.Grids;
 using Transport.Class;
 using Transport.Model.Class;
@@ -114,6 +117,36 @@ namespace Transport.Tests
                 Assert.False(Ui.Get<ISession>(grid, "_session").IsOpen);
             }
             Assert.False(Ui.Get<ISession>(nastepna, "_session").IsOpen);
+        }
+
+        /// <summary>A grid left while its rows are still being read (the tables held by another transaction) waits for that read before closing its session, so the load thread does not fail.</summary>
+        [Theory]
+        [MemberData(nameof(Gridy))]
+        public void Zamkniecie_PodczasWczytywania_CzekaNaWatek(string caption)
+        {
+            JedenWiersz(caption);
+            object blad = null;
+            UnhandledExceptionEventHandler zapisz = (_, e) => blad = e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += zapisz;
+            try
+            {
+                using (var main = Ui.Start())
+                using (var blokada = DataConnector.Instance.OpenSession())
+                {
+                    var tx = blokada.BeginTransaction();
+                    var tabele = blokada.SessionFactory.GetAllClassMetadata().Values.Cast<AbstractEntityPersister>()
+                        .Where(x => x.EntityType.ReturnedClass != typeof(User) && x.EntityType.ReturnedClass != typeof(UstawieniaGrid));
+                    blokada.CreateSQLQuery("LOCK TABLE " + string.Join(", ", tabele.Select(x => x.TableName)) + " IN ACCESS EXCLUSIVE MODE").ExecuteUpdate();
+                    Ui.Get<BarManager>(main, "BarManager").Items.Cast<BarItem>().Single(x => x.Caption == caption).PerformClick();
+                    var grid = (IGrid)Ui.Get<Control>(main, "_grid");
+                    var zwolnienie = Task.Delay(500).ContinueWith(_ => tx.Commit());
+                    Ui.OpenGrid<Control>(main, caption);
+                    zwolnienie.Wait();
+                    grid.LoadThread.Join();
+                }
+            }
+            finally { AppDomain.CurrentDomain.UnhandledException -= zapisz; }
+            Assert.Null(blad);
         }
 
         /// <summary>A card grid disposed before it ever loaded (no load thread yet) still closes its session.</summary>
