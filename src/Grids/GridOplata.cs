@@ -23,10 +23,8 @@ using Transport.Forms;
 using Transport.Model.Class;
 using Transport.Model.Entities;
 using static Transport.Model.Class.ModelBase;
-using System.Diagnostics;
 using System.Threading;
 using Soneta.Business.Forms;
-using DevExpress.XtraPrinting;
 namespace Transport.Grids;
 
 public class GridOplata : CustomView, IGrid, IDisposable
