@@ -132,7 +132,7 @@ namespace Transport.Grids
 
             if (_ustawienia != null)
             {
-                using (var stream = (Stream)new MemoryStream(_ustawienia.PlikXml))
+                using (var stream = new MemoryStream(_ustawienia.PlikXml))
                 {
                     stream.Seek(0, SeekOrigin.Begin);
 
@@ -372,7 +372,7 @@ namespace Transport.Grids
                
                 _ustawienia.NazwaTypu = typeof(KartaDrogowaDto).ToString();
                 _ustawienia.User = ModelBase.SGetById<User>(Config.Instance.User.Id, _session);
-                using (var stream = (Stream)new MemoryStream())
+                using (var stream = new MemoryStream())
                 {
                     // The layout is rewound, read back as text and stored as UTF-8 bytes.
                     // FillGridExtracted reads these bytes back through a MemoryStream.
@@ -380,9 +380,7 @@ namespace Transport.Grids
                     stream.Seek(0, SeekOrigin.Begin);
                     StreamReader reader = new StreamReader(stream);
                         
-                    Byte[] bytes = new UTF8Encoding().GetBytes(reader.ReadToEnd());
-
-                    _ustawienia.PlikXml = bytes;
+                    _ustawienia.PlikXml = new UTF8Encoding().GetBytes(reader.ReadToEnd());
                 }
 
                 _ustawienia.Save(_session);

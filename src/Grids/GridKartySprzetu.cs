@@ -165,11 +165,9 @@ namespace Transport.Grids
                 UstawieniaGrid.SGetById(Config.Instance.User.Id, typeof(KartaSprzetuDto).ToString(), _session);
             if (_ustawienia != null)
             {
-                var data = _ustawienia.PlikXml;
-
                 // Restores the UTF-8 bytes written by ZapiszListeItemClick. The footer options are
                 // set after the restore so a saved layout cannot turn them off.
-                using (Stream st = new MemoryStream(data))
+                using (Stream st = new MemoryStream(_ustawienia.PlikXml))
                 {
                     st.Seek(0, SeekOrigin.Begin);
                     gridView.RestoreLayoutFromStream(st);
@@ -229,8 +227,7 @@ namespace Transport.Grids
           
                // AllowNullInput is off and both the constructor and FillFilter set a year, so
                // SelectedItem is expected to be non-null here.
-               var m =rokComboBox.SelectedItem.ToString();
-           var  selectedRok = int.Parse(m ?? DateTime.Now.Year.ToString());
+            var selectedRok = int.Parse(rokComboBox.SelectedItem.ToString() ?? DateTime.Now.Year.ToString());
             int selectedKontrahent = 0;
             if (kontrahenciSearch.EditValue != null)
             {
@@ -394,8 +391,7 @@ namespace Transport.Grids
                     gridView.SaveLayoutToStream(ms);
                     ms.Seek(0, SeekOrigin.Begin);
                     var sr = new StreamReader(ms);
-                    var byteArray = new UTF8Encoding().GetBytes(sr.ReadToEnd());
-                    _ustawienia.PlikXml = byteArray;
+                    _ustawienia.PlikXml = new UTF8Encoding().GetBytes(sr.ReadToEnd());
                 }
 
                 _ustawienia.Save(_session);

@@ -92,7 +92,6 @@ namespace Transport.Grids
                     // and the footer settings below are not applied.
                     if (_ustawienia != null)
                     {
-                        var s = Encoding.UTF8.GetString(_ustawienia.PlikXml);
                         using (Stream stream = new MemoryStream(_ustawienia.PlikXml))
                         {
                             stream.Seek(0, SeekOrigin.Begin);
@@ -255,8 +254,7 @@ namespace Transport.Grids
                     StreamReader reader = new StreamReader(stream);
                     // The layout bytes are re-encoded as UTF-8 to match the UTF-8 decoding used
                     // when loading.
-                    var nc = new UTF8Encoding().GetBytes(reader.ReadToEnd());
-                    _ustawienia.PlikXml = nc;
+                    _ustawienia.PlikXml = new UTF8Encoding().GetBytes(reader.ReadToEnd());
                 }
 
                 _ustawienia.Save(_session);

@@ -213,12 +213,9 @@ public class GridOplata : CustomView, IGrid, IDisposable
                 // would return an empty string.
                 layoutStream.Seek(0, SeekOrigin.Begin);
                 StreamReader reader = new StreamReader(layoutStream);
-                string text = reader.ReadToEnd();
-
-                byte[] info = new UTF8Encoding(true).GetBytes(text);
                 // These bytes are what FillGridExtracted later feeds back into
                 // RestoreLayoutFromStream.
-                _ustawienia.PlikXml = info;
+                _ustawienia.PlikXml = new UTF8Encoding(true).GetBytes(reader.ReadToEnd());
             }
 
             _ustawienia.Save(_session);

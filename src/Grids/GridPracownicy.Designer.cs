@@ -102,7 +102,6 @@ namespace Transport.Grids
             _ustawienia = UstawieniaGrid.SGetById(Config.Instance.User.Id, typeof(PracownicyDto).ToString(), _session);
             if (_ustawienia != null)
             {
-                var str = Encoding.UTF8.GetString(_ustawienia.PlikXml);
                 using (Stream stream = new MemoryStream(_ustawienia.PlikXml))
                 {
                     stream.Seek(0, SeekOrigin.Begin);
@@ -244,8 +243,7 @@ namespace Transport.Grids
                     gridView.SaveLayoutToStream(stream);
                     stream.Seek(0, SeekOrigin.Begin);
                     var reader = new StreamReader(stream);
-                    byte[] content = new UTF8Encoding().GetBytes(reader.ReadToEnd());
-                    _ustawienia.PlikXml = content;
+                    _ustawienia.PlikXml = new UTF8Encoding().GetBytes(reader.ReadToEnd());
                 }
                 _ustawienia.Save(_session);
             }

@@ -221,8 +221,7 @@ namespace Transport.Grids
                     var reader = new StreamReader(layout);
                     // The layout is read back as text and stored as UTF-8 bytes, matching the
                     // stream read in FillGridExtracted.
-                    var encodedText = Encoding.UTF8.GetBytes(reader.ReadToEnd());
-                    _ustawienia.PlikXml = encodedText;
+                    _ustawienia.PlikXml = Encoding.UTF8.GetBytes(reader.ReadToEnd());
                 }
                 _ustawienia.Save(_session);
 
