@@ -40,10 +40,10 @@ namespace Transport.Forms
         {
             SuspendLayout();
             // 
-            // WodaForm
+            // BaseForm
             // 
             ClientSize = new System.Drawing.Size(284, 262);
-            Name = "WodaForm";
+            Name = "BaseForm";
             ResumeLayout(false);
         }
     }

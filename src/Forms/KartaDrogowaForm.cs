@@ -210,7 +210,7 @@ namespace Transport.Forms
             DialogResult = DialogResult.Cancel;
         }
 
-        private void GrupaForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void KartaDrogowaForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult == DialogResult.OK) return;
             if (XtraMessageBox.Show("Czy zamknąć bez zapisu ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
@@ -221,7 +221,7 @@ namespace Transport.Forms
             else e.Cancel = true;
         }
 
-        private void InkasentForm_KeyDown(object sender, KeyEventArgs e)
+        private void KartaDrogowaForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
                 DialogResult = DialogResult.Cancel;
@@ -1016,8 +1016,8 @@ namespace Transport.Forms
             SizeGripStyle = SizeGripStyle.Hide;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Karta drogowa";
-            FormClosing += GrupaForm_FormClosing;
-            KeyDown += InkasentForm_KeyDown;
+            FormClosing += KartaDrogowaForm_FormClosing;
+            KeyDown += KartaDrogowaForm_KeyDown;
             ((ISupportInitialize)BarManager).EndInit();
             ((ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);

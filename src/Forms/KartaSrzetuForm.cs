@@ -192,7 +192,7 @@ namespace Transport.Forms
             PokazIloscGodzin();
         }
 
-        private void GrupaForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void KartaSrzetuForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult == DialogResult.OK)
                 return;
@@ -205,7 +205,7 @@ namespace Transport.Forms
             else e.Cancel = true;
         }
 
-        private void InkasentForm_KeyDown(object sender, KeyEventArgs e)
+        private void KartaSrzetuForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
                 DialogResult = DialogResult.Cancel;
@@ -678,8 +678,8 @@ namespace Transport.Forms
             SizeGripStyle = SizeGripStyle.Hide;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Karta sprzętu";
-            FormClosing += GrupaForm_FormClosing;
-            KeyDown += InkasentForm_KeyDown;
+            FormClosing += KartaSrzetuForm_FormClosing;
+            KeyDown += KartaSrzetuForm_KeyDown;
             ((ISupportInitialize)BarManager).EndInit();
             ((ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);

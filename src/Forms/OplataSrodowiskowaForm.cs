@@ -122,7 +122,7 @@ namespace Transport.Forms
             DialogResult = DialogResult.Cancel;
         }
 
-        private void GrupaForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void OplataSrodowiskowaForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Every close other than a successful save and close asks first, including the
             // title-bar button, Zamknij and Escape.
@@ -136,7 +136,7 @@ namespace Transport.Forms
             else e.Cancel = true;
         }
 
-        private void InkasentForm_KeyDown(object sender, KeyEventArgs e)
+        private void OplataSrodowiskowaForm_KeyDown(object sender, KeyEventArgs e)
         {
             // This is reached even when a child editor has focus, because KeyPreview is on.
             if (e.KeyData == Keys.Escape)
@@ -697,8 +697,8 @@ namespace Transport.Forms
             Name = "OplataSrodowiskowaForm";
             SizeGripStyle = SizeGripStyle.Hide;
             StartPosition = FormStartPosition.CenterScreen;
-            FormClosing += GrupaForm_FormClosing;
-            KeyDown += InkasentForm_KeyDown;
+            FormClosing += OplataSrodowiskowaForm_FormClosing;
+            KeyDown += OplataSrodowiskowaForm_KeyDown;
             ((ISupportInitialize)BarManager).EndInit();
             ((ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);

@@ -98,7 +98,7 @@ namespace Transport.Forms
         /// close that follows a successful Zapisz i Zamknij (DialogResult OK) skips the prompt;
         /// answering No sets e.Cancel and keeps the form open.
         /// </summary>
-        private void GrupaForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void PracownikForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult == DialogResult.OK)
                 return;
@@ -113,7 +113,7 @@ namespace Transport.Forms
             else e.Cancel = true;
         }
 
-        private void InkasentForm_KeyDown(object sender, KeyEventArgs e)
+        private void PracownikForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
                 DialogResult = DialogResult.Cancel;
@@ -339,8 +339,8 @@ namespace Transport.Forms
             Name = "PracownikForm";
             SizeGripStyle = SizeGripStyle.Hide;
             StartPosition = FormStartPosition.CenterScreen;
-            FormClosing += GrupaForm_FormClosing;
-            KeyDown += InkasentForm_KeyDown;
+            FormClosing += PracownikForm_FormClosing;
+            KeyDown += PracownikForm_KeyDown;
             ((ISupportInitialize)BarManager).EndInit();
             ((ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);
