@@ -106,12 +106,12 @@ namespace Transport.Grids
 
 
 
-        private void kontrahenciSearch_EditValueChanged(object sender, EventArgs e)
+        private void samochodSearch_EditValueChanged(object sender, EventArgs e)
         {
             FilterGrid();
         }
 
-        private void statusComboBox_EditValueChanged(object sender, EventArgs e)
+        private void miesiacComboBox_EditValueChanged(object sender, EventArgs e)
         {
             FilterGrid();
 
@@ -178,15 +178,15 @@ namespace Transport.Grids
         private void FillFilter(IList<SamochodDto> list)
         {
             
-            if (statusComboBox.Properties.Items.Count == 0)
-                statusComboBox.Properties.Items.AddRange(Transport.Class.Enums.GetEnumCollectionOfString<Miesiac>());
+            if (miesiacComboBox.Properties.Items.Count == 0)
+                miesiacComboBox.Properties.Items.AddRange(Transport.Class.Enums.GetEnumCollectionOfString<Miesiac>());
             // Defaults to the current month only when no month or the "all" entry is selected.
             // Because month names follow index 0, the index equals the month number.
-            if (this.statusComboBox.SelectedIndex <= 0)
-                this.statusComboBox.SelectedIndex = DateTime.Now.Month;
+            if (this.miesiacComboBox.SelectedIndex <= 0)
+                this.miesiacComboBox.SelectedIndex = DateTime.Now.Month;
             if (this.rokComboBox.SelectedItem == null)
                 this.rokComboBox.SelectedItem = DateTime.Now.Year.ToString();
-            kontrahenciSearch.Properties.DataSource = list;
+            samochodSearch.Properties.DataSource = list;
 
         }
 
@@ -195,27 +195,27 @@ namespace Transport.Grids
 
             // Index 0 shows all months of the year. Any other index is compared with the numeric
             // Miesiac value of each card.
-            int selectedStatus = statusComboBox.SelectedIndex;
+            int selectedMiesiac = miesiacComboBox.SelectedIndex;
             // The year comes from the selected string item of the year combo.
             int selectedRok = int.Parse(rokComboBox.SelectedItem.ToString() ?? DateTime.Now.Year.ToString());
-            int selectedKontrahent = 0;
-            if (kontrahenciSearch.EditValue != null)
+            int selectedSamochod = 0;
+            if (samochodSearch.EditValue != null)
             {
-                selectedKontrahent = (int)kontrahenciSearch.EditValue;
+                selectedSamochod = (int)samochodSearch.EditValue;
             }
             // Only the vehicle-filtered path shows the splash screen. Id 0 or no selection means
             // all vehicles.
-            if (selectedKontrahent != 0)
+            if (selectedSamochod != 0)
             {
                 TransportSplashScreenManager.Show();
-                grid.DataSource = (selectedStatus > 0) ? _gridSource.Where(x => x.Samochod.Id == selectedKontrahent && ((int)x.Miesiac == selectedStatus) && x.Data.Year == selectedRok).ToList() : _gridSource.Where(x => x.Samochod.Id == selectedKontrahent && x.Data.Year == selectedRok).ToList();
+                grid.DataSource = (selectedMiesiac > 0) ? _gridSource.Where(x => x.Samochod.Id == selectedSamochod && ((int)x.Miesiac == selectedMiesiac) && x.Data.Year == selectedRok).ToList() : _gridSource.Where(x => x.Samochod.Id == selectedSamochod && x.Data.Year == selectedRok).ToList();
 
                 grid.RefreshDataSource();
                 TransportSplashScreenManager.Close();
             }
             else
             {
-                grid.DataSource = (selectedStatus > 0) ? _gridSource.Where(x => ((int)x.Miesiac == selectedStatus) && x.Data.Year == selectedRok).ToList() : _gridSource.Where(x => x.Data.Year == selectedRok).ToList();
+                grid.DataSource = (selectedMiesiac > 0) ? _gridSource.Where(x => ((int)x.Miesiac == selectedMiesiac) && x.Data.Year == selectedRok).ToList() : _gridSource.Where(x => x.Data.Year == selectedRok).ToList();
 
                 grid.RefreshDataSource();
             }
@@ -235,9 +235,9 @@ namespace Transport.Grids
         {
             TransportSplashScreenManager.Show();
             int selectedAuto = 0;
-            if (kontrahenciSearch.EditValue != null)
+            if (samochodSearch.EditValue != null)
             {
-                selectedAuto = (int)kontrahenciSearch.EditValue;
+                selectedAuto = (int)samochodSearch.EditValue;
             }
             if (selectedAuto != 0)
             {
@@ -510,7 +510,7 @@ namespace Transport.Grids
         {
             // The month comes straight from the combo index, so the order of the combo items must
             // match the Miesiac enum values. Index 0 is treated as the "all months" entry.
-            var mies = (Miesiac)this.statusComboBox.SelectedIndex;
+            var mies = (Miesiac)this.miesiacComboBox.SelectedIndex;
             var rok = int.Parse(this.rokComboBox.SelectedItem.ToString() ?? DateTime.Now.Year.ToString());
             // A single month is required because each row is dated to the first day of that month,
             // which needs a real month number.
@@ -575,7 +575,7 @@ namespace Transport.Grids
 
         private void barLargeButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var mies = (Miesiac)this.statusComboBox.SelectedIndex;
+            var mies = (Miesiac)this.miesiacComboBox.SelectedIndex;
             var rok = int.Parse(this.rokComboBox.SelectedItem.ToString() ?? DateTime.Now.Year.ToString());
             if (mies  == Miesiac.Wszystkie)
             {
@@ -995,9 +995,9 @@ namespace Transport.Grids
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.ComboBoxEdit statusComboBox;
+        private DevExpress.XtraEditors.ComboBoxEdit miesiacComboBox;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.SearchLookUpEdit kontrahenciSearch;
+        private DevExpress.XtraEditors.SearchLookUpEdit samochodSearch;
         private DevExpress.XtraGrid.Views.Grid.GridView searchLookUpEdit1View;
         private DevExpress.XtraBars.BarButtonItem barButtonItem2;
         private DevExpress.XtraBars.BarButtonItem barButtonItem3;
@@ -1142,7 +1142,7 @@ namespace Transport.Grids
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.rokComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.kontrahenciSearch = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.samochodSearch = new DevExpress.XtraEditors.SearchLookUpEdit();
             this.samochodBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.searchLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colNrRejestracyjny = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1166,7 +1166,7 @@ namespace Transport.Grids
             this.colId1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colContext = new DevExpress.XtraGrid.Columns.GridColumn();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.statusComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.miesiacComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -1180,10 +1180,10 @@ namespace Transport.Grids
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.rokComboBox.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.kontrahenciSearch.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.samochodSearch.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.samochodBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.statusComboBox.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.miesiacComboBox.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem2)).BeginInit();
@@ -1669,9 +1669,9 @@ namespace Transport.Grids
             // panelControl1
             // 
             this.panelControl1.Controls.Add(this.rokComboBox);
-            this.panelControl1.Controls.Add(this.kontrahenciSearch);
+            this.panelControl1.Controls.Add(this.samochodSearch);
             this.panelControl1.Controls.Add(this.labelControl2);
-            this.panelControl1.Controls.Add(this.statusComboBox);
+            this.panelControl1.Controls.Add(this.miesiacComboBox);
             this.panelControl1.Controls.Add(this.labelControl1);
             this.panelControl1.Location = new System.Drawing.Point(12, 12);
             this.panelControl1.LookAndFeel.SkinName = "MySkin_Metropolis1";
@@ -1718,20 +1718,20 @@ namespace Transport.Grids
             this.rokComboBox.TabIndex = 4;
             this.rokComboBox.SelectedValueChanged += new System.EventHandler(this.rokComboBox_SelectedValueChanged);
             // 
-            // kontrahenciSearch
+            // samochodSearch
             // 
-            this.kontrahenciSearch.Location = new System.Drawing.Point(151, 7);
-            this.kontrahenciSearch.MenuManager = this.barManager;
-            this.kontrahenciSearch.Name = "kontrahenciSearch";
-            this.kontrahenciSearch.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.samochodSearch.Location = new System.Drawing.Point(151, 7);
+            this.samochodSearch.MenuManager = this.barManager;
+            this.samochodSearch.Name = "samochodSearch";
+            this.samochodSearch.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.kontrahenciSearch.Properties.DataSource = this.samochodBindingSource;
-            this.kontrahenciSearch.Properties.DisplayMember = "NrRejestracyjny";
-            this.kontrahenciSearch.Properties.PopupView = this.searchLookUpEdit1View;
-            this.kontrahenciSearch.Properties.ValueMember = "Id";
-            this.kontrahenciSearch.Size = new System.Drawing.Size(357, 20);
-            this.kontrahenciSearch.TabIndex = 3;
-            this.kontrahenciSearch.EditValueChanged += new System.EventHandler(this.kontrahenciSearch_EditValueChanged);
+            this.samochodSearch.Properties.DataSource = this.samochodBindingSource;
+            this.samochodSearch.Properties.DisplayMember = "NrRejestracyjny";
+            this.samochodSearch.Properties.PopupView = this.searchLookUpEdit1View;
+            this.samochodSearch.Properties.ValueMember = "Id";
+            this.samochodSearch.Size = new System.Drawing.Size(357, 20);
+            this.samochodSearch.TabIndex = 3;
+            this.samochodSearch.EditValueChanged += new System.EventHandler(this.samochodSearch_EditValueChanged);
             // 
             // samochodBindingSource
             // 
@@ -1881,19 +1881,19 @@ namespace Transport.Grids
             this.labelControl2.TabIndex = 2;
             this.labelControl2.Text = "Wyświetl karty samochodu";
             // 
-            // statusComboBox
+            // miesiacComboBox
             // 
-            this.statusComboBox.Location = new System.Drawing.Point(583, 7);
-            this.statusComboBox.MenuManager = this.barManager;
-            this.statusComboBox.Name = "statusComboBox";
-            this.statusComboBox.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.statusComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.miesiacComboBox.Location = new System.Drawing.Point(583, 7);
+            this.miesiacComboBox.MenuManager = this.barManager;
+            this.miesiacComboBox.Name = "miesiacComboBox";
+            this.miesiacComboBox.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.miesiacComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.statusComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.statusComboBox.Size = new System.Drawing.Size(166, 20);
-            this.statusComboBox.TabIndex = 1;
-            this.statusComboBox.SelectedValueChanged += new System.EventHandler(this.statusComboBox_EditValueChanged);
-            this.statusComboBox.EditValueChanged += new System.EventHandler(this.statusComboBox_EditValueChanged);
+            this.miesiacComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.miesiacComboBox.Size = new System.Drawing.Size(166, 20);
+            this.miesiacComboBox.TabIndex = 1;
+            this.miesiacComboBox.SelectedValueChanged += new System.EventHandler(this.miesiacComboBox_EditValueChanged);
+            this.miesiacComboBox.EditValueChanged += new System.EventHandler(this.miesiacComboBox_EditValueChanged);
             // 
             // labelControl1
             // 
@@ -1956,10 +1956,10 @@ namespace Transport.Grids
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.rokComboBox.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.kontrahenciSearch.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.samochodSearch.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.samochodBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.statusComboBox.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.miesiacComboBox.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem2)).EndInit();

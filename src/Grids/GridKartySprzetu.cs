@@ -56,9 +56,9 @@ namespace Transport.Grids
         private PanelControl panelControl1;
         private LayoutControlItem layoutControlItem2;
         private LabelControl labelControl1;
-        private ComboBoxEdit statusComboBox;
+        private ComboBoxEdit miesiacComboBox;
         private LabelControl labelControl2;
-        private SearchLookUpEdit kontrahenciSearch;
+        private SearchLookUpEdit sprzetSearch;
         private GridView searchLookUpEdit1View;
         private BarButtonItem barButtonItem2;
         private BarButtonItem barButtonItem3;
@@ -66,7 +66,7 @@ namespace Transport.Grids
         private BarLargeButtonItem OdswiezButton;
         private BarLinkContainerItem drukuj;
         private BindingSource sprzetBindingSource;
-        private BindingSource kartaDrogowaBindingSource;
+        private BindingSource kartaSprzetuBindingSource;
         private DevExpress.XtraGrid.Columns.GridColumn colDomyslnyPracownik;
         private DevExpress.XtraGrid.Columns.GridColumn colUwagi;
         private DevExpress.XtraGrid.Columns.GridColumn colWymianaOleju;
@@ -146,12 +146,12 @@ namespace Transport.Grids
             }
         }
 
-        private void kontrahenciSearch_EditValueChanged(object sender, EventArgs e)
+        private void sprzetSearch_EditValueChanged(object sender, EventArgs e)
         {
             FilterGrid();
         }
 
-        private void statusComboBox_EditValueChanged(object sender, EventArgs e)
+        private void miesiacComboBox_EditValueChanged(object sender, EventArgs e)
         {
             FilterGrid();
         }
@@ -202,18 +202,18 @@ namespace Transport.Grids
         private void FillFilter(IList<SprzetDto> list)
         {
           
-            if (statusComboBox.Properties.Items.Count == 0)
-                statusComboBox.Properties.Items.AddRange(Enums.GetEnumCollectionOfString<Miesiac>());
+            if (miesiacComboBox.Properties.Items.Count == 0)
+                miesiacComboBox.Properties.Items.AddRange(Enums.GetEnumCollectionOfString<Miesiac>());
 
             // Index equals the month number because entry 0 is the all-months item, so a missing
             // or all-months choice becomes the current month.
-            if (statusComboBox.SelectedIndex <= 0)
-                statusComboBox.SelectedIndex = DateTime.Now.Month;
+            if (miesiacComboBox.SelectedIndex <= 0)
+                miesiacComboBox.SelectedIndex = DateTime.Now.Month;
 
             if (rokComboBox.SelectedItem == null)
                 rokComboBox.SelectedItem = DateTime.Now.Year.ToString();
 
-            kontrahenciSearch.Properties.DataSource = list;
+            sprzetSearch.Properties.DataSource = list;
         }
 
         /// <summary>
@@ -223,29 +223,29 @@ namespace Transport.Grids
         /// </summary>
         private void FilterGrid()
         {
-            var selectedStatus = statusComboBox.SelectedIndex;
+            var selectedMiesiac = miesiacComboBox.SelectedIndex;
           
                // AllowNullInput is off and both the constructor and FillFilter set a year, so
                // SelectedItem is expected to be non-null here.
             var selectedRok = int.Parse(rokComboBox.SelectedItem.ToString() ?? DateTime.Now.Year.ToString());
-            int selectedKontrahent = 0;
-            if (kontrahenciSearch.EditValue != null)
+            int selectedSprzet = 0;
+            if (sprzetSearch.EditValue != null)
             {
-                  selectedKontrahent=(int)kontrahenciSearch.EditValue ;}
+                  selectedSprzet=(int)sprzetSearch.EditValue ;}
 
-            if (selectedKontrahent != 0)
+            if (selectedSprzet != 0)
             {
                 TransportSplashScreenManager.Show();
-                grid.DataSource = selectedStatus > 0
-                    ? _gridSource.Where(x => x.Sprzet.Id == selectedKontrahent && (int)x.Miesiac == selectedStatus && x.Data.Year == selectedRok).ToList()
-                    : _gridSource.Where(x => x.Sprzet.Id == selectedKontrahent && x.Data.Year == selectedRok).ToList();
+                grid.DataSource = selectedMiesiac > 0
+                    ? _gridSource.Where(x => x.Sprzet.Id == selectedSprzet && (int)x.Miesiac == selectedMiesiac && x.Data.Year == selectedRok).ToList()
+                    : _gridSource.Where(x => x.Sprzet.Id == selectedSprzet && x.Data.Year == selectedRok).ToList();
                 grid.RefreshDataSource();
                 TransportSplashScreenManager.Close();
             }
             else
             {
-                grid.DataSource = selectedStatus > 0
-                    ? _gridSource.Where(x => (int)x.Miesiac == selectedStatus && x.Data.Year == selectedRok).ToList()
+                grid.DataSource = selectedMiesiac > 0
+                    ? _gridSource.Where(x => (int)x.Miesiac == selectedMiesiac && x.Data.Year == selectedRok).ToList()
                     : _gridSource.ToList();
                 grid.RefreshDataSource();
             }
@@ -257,8 +257,8 @@ namespace Transport.Grids
             TransportSplashScreenManager.Show();
 
             int sprzetId = 0;
-            if (kontrahenciSearch.EditValue != null)
-                sprzetId = (int)kontrahenciSearch.EditValue;
+            if (sprzetSearch.EditValue != null)
+                sprzetId = (int)sprzetSearch.EditValue;
 
             // With no equipment chosen the form opens empty. Otherwise it starts with that
             // equipment and today's date.
@@ -507,7 +507,7 @@ namespace Transport.Grids
         /// </summary>
         private void barLargeButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Miesiac mies = (Miesiac)statusComboBox.SelectedIndex;
+            Miesiac mies = (Miesiac)miesiacComboBox.SelectedIndex;
 
             int rok = DateTime.Now.Year;
 
@@ -518,33 +518,33 @@ namespace Transport.Grids
                 return;
             }
             var list = PozycjaKartaSprzetu.LoadAll(_session, mies, rok);
-          var list1 =  list.GroupBy(x=>x.Konto).Select(x=>x.Key).ToList();
+          var konta =  list.GroupBy(x=>x.Konto).Select(x=>x.Key).ToList();
             
           List<RozliczenieSprzetu> print=new List<RozliczenieSprzetu>();
-            foreach (var item in list1)
+            foreach (var item in konta)
             {
                 // Positions without an account fall into a null group key, which is skipped.
                 if (item!=null)
                 {
-                    var list2 = item.PozycjaKartaSprzetu.Where(x=>x.KartaSprzetu.Miesiac==mies && x.KartaSprzetu.Data.Year==rok).GroupBy(x=>x.KartaSprzetu.Sprzet);
+                    var sprzetyKonta = item.PozycjaKartaSprzetu.Where(x=>x.KartaSprzetu.Miesiac==mies && x.KartaSprzetu.Data.Year==rok).GroupBy(x=>x.KartaSprzetu.Sprzet);
               
               
-              foreach (var itemAuto in list2.Select(x=>x.Key))
+              foreach (var itemSprzet in sprzetyKonta.Select(x=>x.Key))
               {  
-                  var re=new RozliczenieSprzetu(){Konto = item.NumerKonta,NumerRejestracyjny =itemAuto.Nazwa};
+                  var rozliczenie=new RozliczenieSprzetu(){Konto = item.NumerKonta,NumerRejestracyjny =itemSprzet.Nazwa};
                
                  // Sums the minutes of this account's positions for the chosen month and year that
                  // belong to this equipment. The hours.minutes values are converted first, because
                  // adding them directly would miscount past 60 minutes.
-                 TimeSpan ts = TimeSpan.FromMinutes(item.PozycjaKartaSprzetu.Where(x=>x.KartaSprzetu.Miesiac==mies && x.KartaSprzetu.Data.Year==rok && x.Konto==item && x.KartaSprzetu.Sprzet==itemAuto).Sum(x=>GetMinute(x.CzasPracy)));
+                 TimeSpan ts = TimeSpan.FromMinutes(item.PozycjaKartaSprzetu.Where(x=>x.KartaSprzetu.Miesiac==mies && x.KartaSprzetu.Data.Year==rok && x.Konto==item && x.KartaSprzetu.Sprzet==itemSprzet).Sum(x=>GetMinute(x.CzasPracy)));
                  
                   
                   // Prints the summed minutes as whole hours and minutes. For example 465 minutes
                   // shows as 07:45 and 1530 minutes as 25:30.
-                  re.Wartosc = $"{(int)ts.TotalHours:00}:{ts.Minutes:00}";
-                  re.MiesiacRok = new DateTime(rok, (int)mies, 1);
+                  rozliczenie.Wartosc = $"{(int)ts.TotalHours:00}:{ts.Minutes:00}";
+                  rozliczenie.MiesiacRok = new DateTime(rok, (int)mies, 1);
 
-                  print.Add(re);
+                  print.Add(rozliczenie);
               }
             }
           }
@@ -722,7 +722,7 @@ namespace Transport.Grids
             barButtonItem3 = new BarButtonItem();
             barButtonItem4 = new BarButtonItem();
             grid = new DevExpress.XtraGrid.GridControl();
-            kartaDrogowaBindingSource = new BindingSource(components);
+            kartaSprzetuBindingSource = new BindingSource(components);
             gridView = new GridView();
             colEdit = new DevExpress.XtraGrid.Columns.GridColumn();
             colIloscGodzinParacy = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -739,7 +739,7 @@ namespace Transport.Grids
             layoutControl1 = new LayoutControl();
             panelControl1 = new PanelControl();
             rokComboBox = new ComboBoxEdit();
-            kontrahenciSearch = new SearchLookUpEdit();
+            sprzetSearch = new SearchLookUpEdit();
             sprzetBindingSource = new BindingSource(components);
             searchLookUpEdit1View = new GridView();
             colDomyslnyPracownik = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -752,24 +752,24 @@ namespace Transport.Grids
             colId1 = new DevExpress.XtraGrid.Columns.GridColumn();
             colContext = new DevExpress.XtraGrid.Columns.GridColumn();
             labelControl2 = new LabelControl();
-            statusComboBox = new ComboBoxEdit();
+            miesiacComboBox = new ComboBoxEdit();
             labelControl1 = new LabelControl();
             layoutControlGroup1 = new LayoutControlGroup();
             layoutControlItem1 = new LayoutControlItem();
             layoutControlItem2 = new LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)barManager).BeginInit();
             ((System.ComponentModel.ISupportInitialize)grid).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)kartaDrogowaBindingSource).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)kartaSprzetuBindingSource).BeginInit();
             ((System.ComponentModel.ISupportInitialize)gridView).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControl1).BeginInit();
             layoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)panelControl1).BeginInit();
             panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)rokComboBox.Properties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)kontrahenciSearch.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)sprzetSearch.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)sprzetBindingSource).BeginInit();
             ((System.ComponentModel.ISupportInitialize)searchLookUpEdit1View).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)statusComboBox.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)miesiacComboBox.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem2).BeginInit();
@@ -970,7 +970,7 @@ namespace Transport.Grids
             // grid
             // 
             grid.AllowRestoreSelectionAndFocusedRow = DefaultBoolean.True;
-            grid.DataSource = kartaDrogowaBindingSource;
+            grid.DataSource = kartaSprzetuBindingSource;
             grid.Location = new System.Drawing.Point(12, 48);
             grid.LookAndFeel.SkinName = "MySkin_Metropolis1";
             grid.LookAndFeel.UseDefaultLookAndFeel = false;
@@ -982,9 +982,9 @@ namespace Transport.Grids
             grid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView });
             grid.DoubleClick += GridDoubleClick;
             // 
-            // kartaDrogowaBindingSource
+            // kartaSprzetuBindingSource
             // 
-            kartaDrogowaBindingSource.DataSource = typeof(KartaSprzetu);
+            kartaSprzetuBindingSource.DataSource = typeof(KartaSprzetu);
             // 
             // gridView
             // 
@@ -1089,9 +1089,9 @@ namespace Transport.Grids
             // panelControl1
             // 
             panelControl1.Controls.Add(rokComboBox);
-            panelControl1.Controls.Add(kontrahenciSearch);
+            panelControl1.Controls.Add(sprzetSearch);
             panelControl1.Controls.Add(labelControl2);
-            panelControl1.Controls.Add(statusComboBox);
+            panelControl1.Controls.Add(miesiacComboBox);
             panelControl1.Controls.Add(labelControl1);
             panelControl1.Location = new System.Drawing.Point(12, 12);
             panelControl1.LookAndFeel.SkinName = "MySkin_Metropolis1";
@@ -1122,22 +1122,22 @@ namespace Transport.Grids
             rokComboBox.TabIndex = 4;
             rokComboBox.SelectedValueChanged += rokComboBox_SelectedValueChanged;
             // 
-            // kontrahenciSearch
+            // sprzetSearch
             // 
-            kontrahenciSearch.Location = new System.Drawing.Point(151, 7);
-            kontrahenciSearch.MenuManager = barManager;
-            kontrahenciSearch.Name = "kontrahenciSearch";
-            kontrahenciSearch.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+            sprzetSearch.Location = new System.Drawing.Point(151, 7);
+            sprzetSearch.MenuManager = barManager;
+            sprzetSearch.Name = "sprzetSearch";
+            sprzetSearch.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
             });
-            kontrahenciSearch.Properties.DataSource = sprzetBindingSource;
-            kontrahenciSearch.Properties.DisplayMember = "Nazwa";
-            kontrahenciSearch.Properties.PopupView = searchLookUpEdit1View;
-            kontrahenciSearch.Properties.ValueMember = "Id";
-            kontrahenciSearch.Size = new System.Drawing.Size(357, 20);
-            kontrahenciSearch.TabIndex = 3;
-            kontrahenciSearch.EditValueChanged += kontrahenciSearch_EditValueChanged;
+            sprzetSearch.Properties.DataSource = sprzetBindingSource;
+            sprzetSearch.Properties.DisplayMember = "Nazwa";
+            sprzetSearch.Properties.PopupView = searchLookUpEdit1View;
+            sprzetSearch.Properties.ValueMember = "Id";
+            sprzetSearch.Size = new System.Drawing.Size(357, 20);
+            sprzetSearch.TabIndex = 3;
+            sprzetSearch.EditValueChanged += sprzetSearch_EditValueChanged;
             // 
             // sprzetBindingSource
             // 
@@ -1208,20 +1208,20 @@ namespace Transport.Grids
             labelControl2.TabIndex = 2;
             labelControl2.Text = "Wyświetl karty samochodu";
             // 
-            // statusComboBox
+            // miesiacComboBox
             // 
-            statusComboBox.Location = new System.Drawing.Point(583, 7);
-            statusComboBox.MenuManager = barManager;
-            statusComboBox.Name = "statusComboBox";
-            statusComboBox.Properties.AllowNullInput = DefaultBoolean.False;
-            statusComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+            miesiacComboBox.Location = new System.Drawing.Point(583, 7);
+            miesiacComboBox.MenuManager = barManager;
+            miesiacComboBox.Name = "miesiacComboBox";
+            miesiacComboBox.Properties.AllowNullInput = DefaultBoolean.False;
+            miesiacComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
             {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
             });
-            statusComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            statusComboBox.Size = new System.Drawing.Size(166, 20);
-            statusComboBox.TabIndex = 1;
-            statusComboBox.EditValueChanged += statusComboBox_EditValueChanged;
+            miesiacComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            miesiacComboBox.Size = new System.Drawing.Size(166, 20);
+            miesiacComboBox.TabIndex = 1;
+            miesiacComboBox.EditValueChanged += miesiacComboBox_EditValueChanged;
             // 
             // labelControl1
             // 
@@ -1274,7 +1274,7 @@ namespace Transport.Grids
             Size = new System.Drawing.Size(1492, 816);
             ((System.ComponentModel.ISupportInitialize)barManager).EndInit();
             ((System.ComponentModel.ISupportInitialize)grid).EndInit();
-            ((System.ComponentModel.ISupportInitialize)kartaDrogowaBindingSource).EndInit();
+            ((System.ComponentModel.ISupportInitialize)kartaSprzetuBindingSource).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridView).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);
@@ -1282,10 +1282,10 @@ namespace Transport.Grids
             panelControl1.ResumeLayout(false);
             panelControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)rokComboBox.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)kontrahenciSearch.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)sprzetSearch.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)sprzetBindingSource).EndInit();
             ((System.ComponentModel.ISupportInitialize)searchLookUpEdit1View).EndInit();
-            ((System.ComponentModel.ISupportInitialize)statusComboBox.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)miesiacComboBox.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup1).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem2).EndInit();

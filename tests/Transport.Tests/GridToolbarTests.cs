@@ -98,7 +98,7 @@ namespace Transport.Tests
                 Assert.Equal(0, view.RowCount);
                 Assert.Single(view.GroupSummary);
                 if (caption.StartsWith("Karty"))
-                    Assert.Equal(13, Ui.Get<ComboBoxEdit>(grid, "statusComboBox").Properties.Items.Count);
+                    Assert.Equal(13, Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").Properties.Items.Count);
             }
         }
 

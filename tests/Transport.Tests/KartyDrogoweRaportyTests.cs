@@ -145,7 +145,7 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartyDrogowe>(main, "Karty drogowe");
-                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 0;
+                Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").SelectedIndex = 0;
                 Ui.OnMessageBox(DialogResult.OK);
                 Ui.Click(grid, przycisk);
                 Ui.Pump();
@@ -183,7 +183,7 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartyDrogowe>(main, "Karty drogowe");
-                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 3;
+                Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").SelectedIndex = 3;
                 Ui.Get<ComboBoxEdit>(grid, "rokComboBox").SelectedItem = "2025";
                 dialog?.Invoke();
                 Ui.OnPreview((t, w) => { Tytuly = t; wiersze = w; });

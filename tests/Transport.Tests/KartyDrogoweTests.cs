@@ -37,9 +37,9 @@ namespace Transport.Tests
                 var grid = Ui.OpenGrid<GridKartyDrogowe>(main, "Karty drogowe");
                 Assert.Equal(new[] { "A teraz", "B teraz" }, Faktury(grid));
 
-                Ui.Get<SearchLookUpEdit>(grid, "kontrahenciSearch").EditValue = a;
+                Ui.Get<SearchLookUpEdit>(grid, "samochodSearch").EditValue = a;
                 Assert.Equal(new[] { "A teraz" }, Faktury(grid));
-                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 0;
+                Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").SelectedIndex = 0;
                 Assert.Equal(new[] { "A inny miesiąc", "A teraz" }, Faktury(grid));
                 var rok = Ui.Get<ComboBoxEdit>(grid, "rokComboBox");
                 rok.SelectedItem = (dzis.Year - 1).ToString();
@@ -62,7 +62,7 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartyDrogowe>(main, "Karty drogowe");
-                Ui.Get<SearchLookUpEdit>(grid, "kontrahenciSearch").EditValue = id;
+                Ui.Get<SearchLookUpEdit>(grid, "samochodSearch").EditValue = id;
                 object kierowca = null;
                 var start = new decimal[0];
                 Ui.OnDialog<KartaDrogowaForm>(f =>
@@ -161,7 +161,7 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartyDrogowe>(main, "Karty drogowe");
-                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 0;
+                Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").SelectedIndex = 0;
                 var view = Ui.Get<GridView>(grid, "gridView");
                 view.FocusedRowHandle = 0;
                 Assert.Equal("Styczeń", ((KartaDrogowaDto)view.GetFocusedRow()).NumerFakturyTankowania);

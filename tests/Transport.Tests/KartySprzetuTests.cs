@@ -37,15 +37,15 @@ namespace Transport.Tests
                 var view = Ui.Get<GridView>(grid, "gridView");
                 Assert.Equal(new[] { Wiersz("Koparka", Teraz), Wiersz("Walec", Teraz) }, Wiersze(view));
 
-                Ui.Get<SearchLookUpEdit>(grid, "kontrahenciSearch").EditValue = koparka;
+                Ui.Get<SearchLookUpEdit>(grid, "sprzetSearch").EditValue = koparka;
                 Assert.Equal(new[] { Wiersz("Koparka", Teraz) }, Wiersze(view));
-                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 0;
+                Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").SelectedIndex = 0;
                 Assert.Equal(new[] { Wiersz("Koparka", Teraz), Wiersz("Koparka", InnyMiesiac) }.OrderBy(x => x), Wiersze(view));
                 var rok = Ui.Get<ComboBoxEdit>(grid, "rokComboBox");
                 rok.SelectedItem = (Teraz.Year - 1).ToString();
                 Assert.Equal(new[] { Wiersz("Koparka", Teraz.AddYears(-1)) }, Wiersze(view));
                 rok.SelectedItem = Teraz.Year.ToString();
-                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = Teraz.Month;
+                Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").SelectedIndex = Teraz.Month;
 
                 using (var s = DataConnector.Instance.OpenSession())
                     Karta(s, ModelBase.SGetById<Sprzet>(koparka, s), null, Teraz.AddDays(1));
@@ -63,7 +63,7 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
-                Ui.Get<SearchLookUpEdit>(grid, "kontrahenciSearch").EditValue = koparka;
+                Ui.Get<SearchLookUpEdit>(grid, "sprzetSearch").EditValue = koparka;
                 var godziny = new List<string>();
                 Ui.OnDialog<KartaSrzetuForm>(f =>
                 {
@@ -205,7 +205,7 @@ namespace Transport.Tests
             using (var main = Ui.Start())
             {
                 var grid = Ui.OpenGrid<GridKartySprzetu>(main, "Karty sprzętu");
-                Ui.Get<ComboBoxEdit>(grid, "statusComboBox").SelectedIndex = 0;
+                Ui.Get<ComboBoxEdit>(grid, "miesiacComboBox").SelectedIndex = 0;
                 Ui.OnMessageBox(DialogResult.OK);
                 Ui.Click(grid, "barLargeButtonItem1");
                 Ui.Pump();
@@ -256,7 +256,7 @@ namespace Transport.Tests
                     return wiersze.Single(x => x[0] == "501" && x[1] == "Koparka")[2];
                 }
                 var godziny = new List<string> { Koparka501() };
-                Ui.Get<SearchLookUpEdit>(grid, "kontrahenciSearch").EditValue = koparka;
+                Ui.Get<SearchLookUpEdit>(grid, "sprzetSearch").EditValue = koparka;
                 Ui.OnDialog<KartaSrzetuForm>(f =>
                 {
                     Ui.Get<SimpleButton>(f, "dodajButton").PerformClick();
