@@ -59,20 +59,20 @@ public class GridOplata : CustomView, IGrid, IDisposable
 
     private void FillGrid()
     {
-        List<OpłataSrodowiskowa?> osrodow;
+        List<OpłataSrodowiskowa?> oplaty;
         lock (this)
         {
-            osrodow = OpłataSrodowiskowa.LoadAll(_session);
+            oplaty = OpłataSrodowiskowa.LoadAll(_session);
             // FillGrid runs on a worker thread, so the grid update is marshalled to the UI thread
             // with BeginInvoke. This needs the control's handle, which is why OnLoad returns early
             // when no handle exists.
-            BeginInvoke((EventHandler)((_, _) => FillGridExtracted(osrodow)));
+            BeginInvoke((EventHandler)((_, _) => FillGridExtracted(oplaty)));
         }
     }
 
-    private void FillGridExtracted(List<OpłataSrodowiskowa?> osrodow)
+    private void FillGridExtracted(List<OpłataSrodowiskowa?> oplaty)
     {
-        grid.DataSource = osrodow;
+        grid.DataSource = oplaty;
         // Layouts are keyed by the user id and the full type name. ZapiszListeItemClick writes the
         // same type name, so both places must change together.
         _ustawienia = UstawieniaGrid.SGetById(Config.Instance.User.Id, typeof(OpłataSrodowiskowa).ToString(),

@@ -113,11 +113,11 @@ namespace Transport.Grids
             }
             if (gridView.GroupSummary.Count == 0)
             {
-                var xx = gridView.GroupSummary.Add();
-                xx.FieldName = "Id";
-                xx.SummaryType = SummaryItemType.Count;
-                xx.Tag = 1;
-                xx.DisplayFormat = "  ( Ilość wierszy = {0} )";
+                var summaryItem = gridView.GroupSummary.Add();
+                summaryItem.FieldName = "Id";
+                summaryItem.SummaryType = SummaryItemType.Count;
+                summaryItem.Tag = 1;
+                summaryItem.DisplayFormat = "  ( Ilość wierszy = {0} )";
             }
 
             foreach (GridColumn item in gridView.Columns)
@@ -209,8 +209,8 @@ namespace Transport.Grids
         {
             e.Graph.StringFormat = new BrickStringFormat(DXStringAlignment.Center);
             e.Graph.Font = new Font("Tahoma", 14, FontStyle.Bold);
-            var dd = new RectangleF(0, 0, e.Graph.ClientPageSize.Width, 50);
-            e.Graph.DrawString("Wydruk danych", Color.Black, dd, BorderSide.None);
+            var r = new RectangleF(0, 0, e.Graph.ClientPageSize.Width, 50);
+            e.Graph.DrawString("Wydruk danych", Color.Black, r, BorderSide.None);
         }
         private void ExcelItemClick(object sender, ItemClickEventArgs e)
         {

@@ -61,21 +61,21 @@ namespace Transport.Grids
             {
                 // The shared session is used here on a background thread while the UI thread may
                 // also use it.
-                var grids = Sprzet.LoadAll(_session);
+                var sprzety = Sprzet.LoadAll(_session);
 
                 // Controls may only be touched on the thread that created them, so binding is
                 // queued to the UI thread.
                 this.BeginInvoke((EventHandler)delegate     // Marshal to main thread
                 {
-                    FillGridExtracted(grids);
+                    FillGridExtracted(sprzety);
                 });
             }
 
         }
 
-        private void FillGridExtracted(System.Collections.Generic.List<SprzetDto> grids)
+        private void FillGridExtracted(System.Collections.Generic.List<SprzetDto> sprzety)
         {
-            grid.DataSource = grids;
+            grid.DataSource = sprzety;
             // Setting the data source first creates the columns that the saved layout then refers
             // to.
             _ustawienia = UstawieniaGrid.SGetById(Config.Instance.User.Id, typeof(SprzetDto).ToString(), _session);
@@ -127,19 +127,19 @@ namespace Transport.Grids
 
         private void EditButtonItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var selectedGrid = gridView.GetFocusedRow() as SprzetDto;
+            var selectedSprzet = gridView.GetFocusedRow() as SprzetDto;
 
             try
             {
-                if (selectedGrid == null) return;
+                if (selectedSprzet == null) return;
                 TransportSplashScreenManager.Show();
-                using (var f = new SprzetForm(selectedGrid.Id))
+                using (var f = new SprzetForm(selectedSprzet.Id))
                 {
                     // Only an OK result refreshes the row; any other result leaves the grid as it
                     // is.
                     if (f.ShowDialog() != DialogResult.OK) return;
                     // Refreshes just the focused DTO in place instead of reloading the whole list.
-                    selectedGrid.Refresh(_session);
+                    selectedSprzet.Refresh(_session);
                     grid.RefreshDataSource();
                 }
 
@@ -155,12 +155,12 @@ namespace Transport.Grids
         private void DeleteButtonItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
 
-            var selectedGrid = gridView.GetFocusedRow() as SprzetDto;
-            if (selectedGrid == null) return;
+            var selectedSprzet = gridView.GetFocusedRow() as SprzetDto;
+            if (selectedSprzet == null) return;
             try
             {
                 // The delete runs with no confirmation prompt.
-                selectedGrid.Sprzet.Delete(_session);
+                selectedSprzet.Sprzet.Delete(_session);
                 FillGrid();
             }
             catch (System.Exception ex)
@@ -241,13 +241,13 @@ namespace Transport.Grids
         private void GridDoubleClick(object sender, System.EventArgs e)
         {
             // Same flow as EditButtonItemClick but without the error handler.
-            var selectedGrid = gridView.GetFocusedRow() as SprzetDto;
-            if (selectedGrid == null) return;
+            var selectedSprzet = gridView.GetFocusedRow() as SprzetDto;
+            if (selectedSprzet == null) return;
             TransportSplashScreenManager.Show();
-            using (var f = new SprzetForm(selectedGrid.Id))
+            using (var f = new SprzetForm(selectedSprzet.Id))
             {
                 if (f.ShowDialog() != DialogResult.OK) return;
-                selectedGrid.Refresh(_session);
+                selectedSprzet.Refresh(_session);
                 grid.RefreshDataSource();
             }
 
